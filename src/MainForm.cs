@@ -1,0 +1,694 @@
+using System;
+using System.Windows.Forms.DataVisualization.Charting;
+using System.Drawing;
+using System.Windows.Forms;
+using ChebTrendWin.Properties;
+using System.Drawing.Printing;
+
+namespace ChebTrendWin
+{
+    public partial class MainForm : Form
+    {
+        private const Int32 CTRL_CELL = 2;
+        private const Int32 CTRL_CELL_SYMB = 7;
+        private int currentGroupID = 0;
+        private int currRow = -1;
+        private MySqlite mySqlite;
+        private YahooRequester yahooReq;
+        private Calc calc;
+        private string currSymbol;
+        private string currDatafeed;
+        private string currExch;
+        private int currDrawCount;
+        private Point? prevPosition = null;
+        ToolTip tooltip = new System.Windows.Forms.ToolTip();
+        private System.ComponentModel.IContainer components = null;
+
+        private ToolStripContainer toolStripContainer1;
+        private ToolStrip toolStrip1;
+        private ToolStrip toolStrip3;
+        private TabControl tabCtrlMain;
+        private TabPage tabChart;
+        private Chart chart;
+        private TabPage tabSettings;
+        private GroupBox grpDataSet;
+        private RadioButton btnC;
+        private RadioButton btnL;
+        private RadioButton btnH;
+        private RadioButton btnO;
+        private GroupBox grpGroups;
+        private DataGridView groupsGridView;
+        private Button btnAddGroup;
+        private TextBox txtAddGroup;
+        private GroupBox grpSymbols;
+        private Button btnAddSymbol;
+        private DataGridView symbolsGridView;
+        private Button btn2group;
+        private DateTimePicker datePicker;
+        private ToolStripLabel toolStripLabel1;
+        private ToolStripComboBox indiList;
+        private ToolStripLabel toolStripLabel2;
+        private ToolStripComboBox oscList;
+        private ToolStripComboBox tfList;
+        private Button btnZip;
+        private ToolStripButton btnCandleOrOhlc;
+        private ToolStripButton btnChebOKalman;
+        private ToolStripButton fourierToggle;
+        private ToolStripLabel toolStripLabel3;
+        private ToolStripLabel lblDatSource;
+        private RadioButton btnT;
+        private CheckBox chkLogarithmic;
+        private CheckBox chkSSignal;
+        private CheckBox chkSignal;
+        private CheckBox chkSAR;
+        private GroupBox grpSS;
+        private MaskedTextBox txtSSstdDev;
+        private Label lblSSstddev;
+        private MaskedTextBox txtSSord;
+        private Label lblSSorder;
+        private GroupBox grpBoxCheb;
+        private MaskedTextBox txtChebOrd;
+        private Label lblChebOrder;
+        private MaskedTextBox txtChebLen;
+        private Label lblChebLen;
+        private CheckBox chkFibo;
+        private Label label1;
+        private ComboBox lstChartPalette;
+        private GroupBox grpMA;
+        private MaskedTextBox txtMAnum;
+        private Label label2;
+        private GroupBox grpMA0;
+        private RadioButton ma0ema;
+        private RadioButton ma0sma;
+        private RadioButton ma0wma;
+        private MaskedTextBox ma0period;
+        private Label label3;
+        private RadioButton ma0dema;
+        private GroupBox grpMA1;
+        private RadioButton ma1trima;
+        private RadioButton ma1tema;
+        private RadioButton ma1dema;
+        private RadioButton ma1wma;
+        private MaskedTextBox ma1period;
+        private Label label4;
+        private RadioButton ma1ema;
+        private RadioButton ma1sma;
+        private RadioButton ma0trima;
+        private RadioButton ma0tema;
+        private GroupBox grpMA2;
+        private RadioButton ma2trima;
+        private RadioButton ma2tema;
+        private RadioButton ma2dema;
+        private RadioButton ma2wma;
+        private MaskedTextBox ma2period;
+        private Label label5;
+        private RadioButton ma2ema;
+        private RadioButton ma2sma;
+        private GroupBox grpMA4;
+        private RadioButton ma4trima;
+        private RadioButton ma4tema;
+        private RadioButton ma4dema;
+        private RadioButton ma4wma;
+        private MaskedTextBox ma4period;
+        private Label label7;
+        private RadioButton ma4ema;
+        private RadioButton ma4sma;
+        private GroupBox grpMA3;
+        private RadioButton ma3trima;
+        private RadioButton ma3tema;
+        private RadioButton ma3dema;
+        private RadioButton ma3wma;
+        private MaskedTextBox ma3period;
+        private Label label6;
+        private RadioButton ma3ema;
+        private RadioButton ma3sma;
+        private GroupBox grpMA5;
+        private RadioButton ma5trima;
+        private RadioButton ma5tema;
+        private RadioButton ma5dema;
+        private RadioButton ma5wma;
+        private MaskedTextBox ma5period;
+        private Label label8;
+        private RadioButton ma5ema;
+        private RadioButton ma5sma;
+        private GroupBox groupBox1;
+        private MaskedTextBox bbStdDev;
+        private Label label10;
+        private RadioButton bbTRIMA;
+        private RadioButton bbTEMA;
+        private RadioButton bbDEMA;
+        private RadioButton bbWMA;
+        private MaskedTextBox bbPeriod;
+        private Label label9;
+        private RadioButton bbEMA;
+        private RadioButton bbSMA;
+        private CheckBox chkAdjClose;
+        private MaskedTextBox txtPrcChnlPeriod;
+        private Label label11;
+        private GroupBox groupBox2;
+        private MaskedTextBox txtSarMax;
+        private Label label12;
+        private MaskedTextBox txtSarAcc;
+        private Label label13;
+        private GroupBox groupBox3;
+        private MaskedTextBox txtMACDsignal;
+        private Label label16;
+        private MaskedTextBox txtMACDslow;
+        private Label label14;
+        private MaskedTextBox txtMACDfast;
+        private Label label15;
+        private GroupBox groupBox5;
+        private RadioButton stochTRIMA;
+        private RadioButton stochTEMA;
+        private RadioButton stochDEMA;
+        private RadioButton stochWMA;
+        private MaskedTextBox fastKperiod;
+        private Label label21;
+        private RadioButton stochEMA;
+        private RadioButton stochSMA;
+        private GroupBox groupBox4;
+        private MaskedTextBox eliotBackstep;
+        private Label label17;
+        private MaskedTextBox eliotDev;
+        private Label label18;
+        private MaskedTextBox eliotDepth;
+        private Label label19;
+        private MaskedTextBox slowDperiod;
+        private Label label23;
+        private MaskedTextBox slowKperiod;
+        private Label label20;
+        private MaskedTextBox fastDperiod;
+        private Label label22;
+        private GroupBox groupBox6;
+        private MaskedTextBox ChaikinSlow;
+        private Label label24;
+        private MaskedTextBox ChaikinFast;
+        private Label label25;
+        private GroupBox groupBox7;
+        private MaskedTextBox qqeSmooth;
+        private Label label26;
+        private MaskedTextBox qqeRSIperiod;
+        private Label label27;
+        private MaskedTextBox txtRSIperiod;
+        private Label label28;
+        private MaskedTextBox txtCCIperiod;
+        private Label label29;
+        private MaskedTextBox txtADXperiod;
+        private Label label30;
+        private MaskedTextBox txtMFIperiod;
+        private Label label31;
+        private MaskedTextBox txtStdDevPeriod;
+        private Label label32;
+        private MaskedTextBox txtWillRperiod;
+        private Label label33;
+        private ToolStripLabel toolStripLabel4;
+        private ToolStripTextBox txtComment;
+        private ToolStripLabel toolStripLabel5;
+
+        public MainForm()
+        {
+            InitializeComponent();
+            datePicker.MaxDate = DateTime.Today;
+            datePicker.Value = DateTime.Today;
+            mySqlite = new MySqlite();
+            ApplyGroupsToGrid();
+            yahooReq = new YahooRequester();
+            calc = new Calc();
+            indiList.SelectedIndex = (int)Properties.Settings.Default.indi;
+            oscList.SelectedIndex = (int)Properties.Settings.Default.osc;
+            tfList.SelectedIndex = (int)Properties.Settings.Default.tf;
+            currDrawCount = 0;
+            // These apply the saved settings to the controls, and SetKalmanOrCheb draws the trend
+            // before any symbol is loaded.
+            SetCandleOrOhlc();
+            SetKalmanOrCheb();
+            SetSettingsControls();
+            // This runs after the setup calls so that every series created in InitializeComponent
+            // is left out of the legend.
+            foreach (var s in chart.Series)
+                s.IsVisibleInLegend = false;
+        }
+
+        private void SetCandleOrOhlc()
+        {
+            if (Settings.Default.is_candle == true) {
+                chart.Series["ohlc"].ChartType = SeriesChartType.Candlestick;
+                btnCandleOrOhlc.Text = "OHLC";
+            }
+            else {
+                chart.Series["ohlc"].ChartType = SeriesChartType.Stock;
+                btnCandleOrOhlc.Text = "Candle";
+            }
+        }
+
+        private void SetKalmanOrCheb()
+        {
+            // The button shows the mode it switches to, not the current one, and DrawTrend runs in
+            // both branches.
+            if (Settings.Default.isKalman == true) {
+                DrawTrend();
+                btnChebOKalman.Text = "Chebyshev";
+            }
+            else {
+                DrawTrend();
+                btnChebOKalman.Text = "Kalman";
+            }
+        }
+
+        private bool SetTimeFrameList(string datafeed)
+        {
+            // This returns false when the feed is the same, so the list is not rebuilt and the
+            // selection is not reset. The caller takes true to mean "list rebuilt".
+            if (datafeed.Equals(currDatafeed))
+                return false;
+            else {
+                lblDatSource.Text = datafeed;
+                // Each feed fills exactly five items, so the saved tf index from Settings stays
+                // within range whichever feed is chosen.
+                tfList.Items.Clear();
+                if (datafeed.Equals("Yahoo"))
+                {
+                    tfList.Items.Add("Daily");
+                    tfList.Items.Add("Weekly");
+                    tfList.Items.Add("Monthly");
+                    tfList.Items.Add("5minutes");
+                    tfList.Items.Add("1minute");
+                }
+                else if (datafeed.Equals("Google"))
+                {
+                    tfList.Items.Add("Daily");
+                    tfList.Items.Add("30minutes");
+                    tfList.Items.Add("15minutes");
+                    // The leading spaces make these entries differ from other feeds' labels. Code
+                    // that compares item text has to match them exactly.
+                    tfList.Items.Add(" 5minutes");
+                    tfList.Items.Add(" 1minute");
+                }
+                else if (datafeed.Equals("MyFx"))
+                {
+                    tfList.Items.Add("Daily");
+                    tfList.Items.Add("Weekly");
+                    tfList.Items.Add("Monthly");
+                    tfList.Items.Add("Hourly");
+                    // The "N/A" placeholders keep the index positions lined up, so the same tf
+                    // index maps to a fixed slot in each feed.
+                    tfList.Items.Add("N/A");
+                    // For MyFx the label shows "FOREX" and not the feed name.
+                    lblDatSource.Text = "FOREX";
+
+                }
+                else if (datafeed.Equals("FXCM")) {
+                    tfList.Items.Add("N/A");
+                    tfList.Items.Add("30minutes");
+                    tfList.Items.Add("15minutes");
+                    tfList.Items.Add(" 5minutes");
+                    tfList.Items.Add(" 1minute");
+                }
+                currDatafeed = datafeed;
+                // This runs after currDatafeed is set, so any handler fired by the selection
+                // change already sees the new feed.
+                tfList.SelectedIndex = (int)Properties.Settings.Default.tf;
+                return true;
+            }
+        }
+
+        private void ApplyGroupsToGrid()
+        {
+            // Table 0 of the dataset holds the groups. Column 0, the id, is hidden from the user.
+            this.groupsGridView.DataSource = mySqlite.dataSet.Tables[0];
+            this.groupsGridView.Columns[0].Visible = false;
+        }
+
+        private void ApplySymbolsToGrid()
+        {
+            this.symbolsGridView.DataSource = mySqlite.dataSet.Tables[1];
+            this.symbolsGridView.Columns["groupID"].Visible = false;
+            this.symbolsGridView.Columns["exch"].Visible = false;
+            this.symbolsGridView.Columns["descr"].Visible = false;
+            this.symbolsGridView.Columns["comment"].Visible = false;
+            this.symbolsGridView.Columns["datafeed"].Visible = false;
+        }
+
+        private void SetSettingsControls()
+        {
+            SetDataSourceBtn();
+            this.chkLogarithmic.Checked = Settings.Default.isLogarithmic;
+            this.chkSignal.Checked = Settings.Default.is_signal;
+            this.chkSSignal.Checked = Settings.Default.is_ss;
+            this.chkSAR.Checked = Settings.Default.is_sar;
+            this.txtChebLen.Text = Settings.Default.cheb_len.ToString();
+            this.txtChebOrd.Text = Settings.Default.cheb_order.ToString();
+            this.txtSSord.Text = Settings.Default.ss_order.ToString();
+            this.txtSSstdDev.Text = String.Format("{0:N2}", Settings.Default.ss_stddev);
+            this.lstChartPalette.SelectedIndex = (int)Settings.Default.chart_palette;
+            this.chkAdjClose.Checked = Settings.Default.isUseAdjCls;
+            this.txtPrcChnlPeriod.Text = Settings.Default.prc_channel_period.ToString();
+
+            this.txtSarAcc.Text = String.Format("{0:N2}", Settings.Default.sar_acc);
+            this.txtSarMax.Text = String.Format("{0:N2}", Settings.Default.sar_max);
+
+            this.txtMACDfast.Text = Settings.Default.macd_fast.ToString();
+            this.txtMACDslow.Text = Settings.Default.macd_slow.ToString();
+            this.txtMACDsignal.Text = Settings.Default.macd_signal.ToString();
+
+            this.eliotDepth.Text = Settings.Default.zz_depth.ToString();
+            this.eliotDev.Text = String.Format("{0:N2}", Settings.Default.zz_deviation);
+            this.eliotBackstep.Text = Settings.Default.zz_backstep.ToString();
+
+            this.fastKperiod.Text = Settings.Default.stoch_fastk.ToString();
+            this.fastDperiod.Text = Settings.Default.fastd_period.ToString();
+            this.slowKperiod.Text = Settings.Default.stoch_slowk.ToString();
+            this.slowDperiod.Text = Settings.Default.stoch_slowd.ToString();
+
+            this.ChaikinFast.Text = Settings.Default.adosc_infast.ToString();
+            this.ChaikinSlow.Text = Settings.Default.adosc_inslow.ToString();
+
+            this.qqeRSIperiod.Text = Settings.Default.qqe_rsi_period.ToString();
+            this.qqeSmooth.Text = Settings.Default.qqe_sf.ToString();
+
+            this.txtRSIperiod.Text = Settings.Default.rsi_period.ToString();
+            this.txtCCIperiod.Text = Settings.Default.cci_period.ToString();
+            this.txtADXperiod.Text = Settings.Default.adx_period.ToString();
+            this.txtMFIperiod.Text = Settings.Default.mfi_period.ToString();
+            this.txtStdDevPeriod.Text = Settings.Default.stddev_period.ToString();
+            this.txtWillRperiod.Text = Settings.Default.willRperiod.ToString();
+
+            if (Settings.Default.is_fourier) fourierToggle.CheckState = CheckState.Checked;
+            else fourierToggle.CheckState = CheckState.Unchecked;
+          
+            this.SetStochMAbtn();
+            this.setMAcontrols();
+        }
+
+        private void SetDataSourceBtn()
+        { 
+            btnO.Checked = false;
+            btnH.Checked = false;
+            btnL.Checked = false;
+            btnC.Checked = false;
+            btnT.Checked = false;
+            // datasource 0..4 maps to O, H, L, C and T. Any other value leaves all the buttons
+            // unchecked.
+            switch (Properties.Settings.Default.datasource)
+            {
+                case 0: btnO.Checked = true;
+                   break;
+                case 1: btnH.Checked = true;
+                   break;
+                case 2: btnL.Checked = true;
+                   break;
+                case 3: btnC.Checked = true;
+                   break;
+                case 4: btnT.Checked = true;
+                   break;
+            }
+        }
+
+        private void SetStochMAbtn()
+        {
+            stochSMA.Checked = false;
+            stochEMA.Checked = false;
+            stochWMA.Checked = false;
+            stochDEMA.Checked = false;
+            stochTEMA.Checked = false;
+            stochTRIMA.Checked = false;
+            // stoch_matype 0..5 maps to SMA, EMA, WMA, DEMA, TEMA and TRIMA. An unknown value
+            // leaves none selected.
+            switch (Properties.Settings.Default.stoch_matype)
+            {
+                case 0:
+                    stochSMA.Checked = true;
+                    break;
+                case 1:
+                    stochEMA.Checked = true;
+                    break;
+                case 2:
+                    stochWMA.Checked = true;
+                    break;
+                case 3:
+                    stochDEMA.Checked = true;
+                    break;
+                case 4:
+                    stochTEMA.Checked = true;
+                    break;
+                case 5:
+                    stochTRIMA.Checked = true;
+                    break;
+            }
+        }
+
+        private void btnO_CheckedChanged(object sender, EventArgs e)
+        {
+            // The other price buttons are cleared by hand and the choice is saved at once.
+            if (btnO.Checked)
+            {
+                btnH.Checked = false;
+                btnL.Checked = false;
+                btnC.Checked = false;
+                btnT.Checked = false;
+                Properties.Settings.Default.datasource = 0;
+                Properties.Settings.Default.Save();
+            }
+        }
+
+        private void groupsGridView_CellLeave(object sender, DataGridViewCellEventArgs e)
+        {
+            // Edits to a group cell are written to the database when the cell loses focus.
+            this.mySqlite.groupsDataAdapter.Update(mySqlite.dataSet, "Groups");
+        }
+
+        private void btnAddGroup_Click(object sender, EventArgs e)
+        {
+            if (this.txtAddGroup.Text.Length > 0)
+            {
+                int newID = 0;
+                if (mySqlite.dataSet.Tables["Groups"].Rows.Count > 0)
+                {
+                    // The new id is the id of the last row plus one. It relies on the last row
+                    // holding the highest id, and the first group gets id 1.
+                    string lastID = mySqlite.dataSet.Tables["Groups"].Rows[mySqlite.dataSet.Tables["Groups"].Rows.Count - 1]["id"].ToString();
+                    newID = Convert.ToInt32(lastID);
+                }
+                var row = mySqlite.dataSet.Tables["Groups"].NewRow();
+                row["name"] = this.txtAddGroup.Text;
+                row["id"] = newID + 1;
+                row["⚡"] = "—";
+                mySqlite.dataSet.Tables["Groups"].Rows.Add(row);
+                mySqlite.groupsDataAdapter.Update(mySqlite.dataSet, "Groups");
+                // AcceptChanges after the adapter update marks the row unchanged, so a later
+                // Update does not insert it again.
+                mySqlite.dataSet.Tables["Groups"].AcceptChanges();
+                
+            }
+        }
+
+        private void groupsGridView_CellClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex < 0)
+                return;
+            // The CTRL_CELL column in the groups grid is the delete control. A click on any other
+            // cell opens that group's symbols.
+            if (e.ColumnIndex != CTRL_CELL)
+            {
+                this.grpSymbols.Visible = true;
+                // e.RowIndex is used as an index into the DataTable. This depends on the grid rows
+                // staying in the same order as the table rows, with no sorting.
+                string currGroup = mySqlite.dataSet.Tables["Groups"].Rows[e.RowIndex]["id"].ToString();
+                this.currentGroupID = Convert.ToInt32(currGroup);
+                mySqlite.SymbolsByGroups(currentGroupID);
+                this.ApplySymbolsToGrid();
+            }
+            else
+            {
+                if (MessageBox.Show("Are you sure to delete?", "Deleting...", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+                {
+                    int indexToDell = e.RowIndex;
+                    // The grid row is removed first, and then the DataTable row with the same
+                    // index is marked deleted and pushed to the database.
+                    groupsGridView.Rows.RemoveAt(indexToDell);
+                    mySqlite.dataSet.Tables["Groups"].Rows[indexToDell].Delete();
+                    mySqlite.groupsDataAdapter.Update(mySqlite.dataSet, "Groups");
+                    mySqlite.dataSet.Tables["Groups"].AcceptChanges();              
+                }
+            }
+        }
+
+        private void btn2group_Click(object sender, EventArgs e)
+        {
+            this.grpSymbols.Visible = false;
+        }
+
+        private void btnAddSymbol_Click(object sender, EventArgs e)
+        {
+            addSymbol addSymbDlg = new addSymbol();
+            addSymbDlg.ShowDialog();
+            // An empty or null symbol means the dialog was cancelled, and nothing is written.
+            if (addSymbDlg.sSymb != null && addSymbDlg.sSymb.Length > 0)
+            {
+                var row = mySqlite.dataSet.Tables["Symbols"].NewRow();
+                row["groupID"] = currentGroupID;
+                row["symbol"] = addSymbDlg.sSymb;
+                row["datafeed"] = addSymbDlg.sDataFeed;
+                row["⚡"] = "—";
+                    if (addSymbDlg.sExch != null)
+                     row["exch"] = addSymbDlg.sExch;
+                    if (addSymbDlg.sName != null)
+                     row["descr"] = addSymbDlg.sName;
+                    try
+                      {
+                        mySqlite.dataSet.Tables["Symbols"].Rows.Add(row);
+                        mySqlite.symbolsDataAdapter.Update(mySqlite.dataSet, "Symbols");
+                        mySqlite.dataSet.Tables["Symbols"].AcceptChanges();
+                      }
+                 catch (Exception ex)
+                    {
+                     MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                     mySqlite.SymbolsByGroups(currentGroupID);
+                    }
+
+
+            }
+            else
+                MessageBox.Show("Nothing added", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+               
+        }
+
+        private void symbolsGridView_CellClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex < 0)
+                return;
+            // CTRL_CELL_SYMB is the delete column of the symbols grid. Any other cell selects the
+            // symbol and charts it.
+            if (e.ColumnIndex != CTRL_CELL_SYMB)
+            {
+                currSymbol = mySqlite.dataSet.Tables["Symbols"].Rows[e.RowIndex]["symbol"].ToString();
+                currExch = mySqlite.dataSet.Tables["Symbols"].Rows[e.RowIndex]["exch"].ToString();
+                txtComment.Text = mySqlite.dataSet.Tables["Symbols"].Rows[e.RowIndex]["comment"].ToString();
+                this.currRow = e.RowIndex;
+                // SetTimeFrameList returns false only when the datafeed is unchanged, and then the
+                // chart is redrawn right here. When the feed changes, it rebuilds tfList and sets
+                // SelectedIndex, and any redraw must come from the combo's change handler.
+                if (!SetTimeFrameList(mySqlite.dataSet.Tables["Symbols"].Rows[e.RowIndex]["datafeed"].ToString()))
+                    this.UpdateChart();
+            }
+            else
+            {
+                if (MessageBox.Show("Are you sure to delete?", "Deleting...", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+                {
+                    int indexToDell = e.RowIndex;
+                    symbolsGridView.Rows.RemoveAt(indexToDell);
+                    mySqlite.dataSet.Tables["Symbols"].Rows[indexToDell].Delete();
+                    mySqlite.symbolsDataAdapter.Update(mySqlite.dataSet, "Symbols");
+                    mySqlite.dataSet.Tables["Symbols"].AcceptChanges();
+                }
+            }
+           
+        }
+
+        private void chart_MouseMove(object sender, System.Windows.Forms.MouseEventArgs e)
+        {
+            var pos = e.Location;
+            // MouseMove can fire repeatedly at the same pixel. Skipping unchanged positions avoids
+            // the tooltip flickering as it is removed and shown again.
+            if (prevPosition.HasValue && pos == prevPosition.Value) return;
+            tooltip.RemoveAll();
+            prevPosition = pos;
+            Point CurPos = new Point(e.X, e.Y);
+            chart.ChartAreas[0].CursorX.SetCursorPixelPosition(CurPos, true);
+            chart.ChartAreas[0].CursorY.SetCursorPixelPosition(CurPos, true);
+            // Only CursorX is synced on the second chart area, so the vertical line follows the
+            // mouse across both areas.
+            chart.ChartAreas[1].CursorX.SetCursorPixelPosition(CurPos, true);
+            HitTestResult result = chart.HitTest(pos.X, pos.Y);
+            if (result.ChartElementType == ChartElementType.DataPoint)
+            {
+                var prop = result.Object as DataPoint;
+                // Only a DataPoint hit shows a tooltip; hits on axes, gridlines or empty plot area
+                // leave it cleared.
+                if (prop != null)
+                {
+                    // Four Y values mark a point of the "ohlc" series. UpdateChart adds them in
+                    // the order high, low, open, close, so index 2 is open, 0 is high, 1 is low
+                    // and 3 is close. Line series carry a single value.
+                    if (prop.YValues.Length == 4)
+                   tooltip.Show(String.Format("{0} o{1:N2} h{2:N2} l{3:N2} c{4:N2}", prop.AxisLabel, prop.YValues[2], prop.YValues[0], prop.YValues[1], prop.YValues[3]), this.chart, pos.X, pos.Y - 15);
+                    else
+                   tooltip.Show(String.Format("{0} {1:N2}", prop.AxisLabel, prop.YValues[0]), this.chart, pos.X, pos.Y - 15);
+                }
+            }
+        }
+
+        private void UpdateChart()
+        {
+            chart.Palette = ChebTrendWin.Properties.Settings.Default.chart_palette;
+            // Every series is put on the secondary Y axis before the redraw.
+            for (int i = 0; i < chart.Series.Count; i++) 
+                 chart.Series[i].YAxisType = AxisType.Secondary;
+            int drawCount = Properties.Settings.Default.cheb_len;
+            // szErr starts as an error text, and the requesters give null on success. A feed with
+            // no branch below therefore ends in a message box instead of a redraw.
+            String szErr = "Not implemented";
+            if (currDatafeed == "Yahoo") {
+                // tf indexes 0..2 are Daily, Weekly and Monthly in the Yahoo list built by
+                // SetTimeFrameList; higher indexes are the intraday entries and go to reqIntra.
+                if ((Settings.Default.tf == 0) || (Settings.Default.tf == 1) || (Settings.Default.tf == 2))
+                    szErr = yahooReq.request(currSymbol, datePicker.Value.Date, drawCount + calc.GetInTime(), Settings.Default.tf);
+                else
+                    szErr = yahooReq.reqIntra(currSymbol, Settings.Default.tf, drawCount + calc.GetInTime());                
+            } else if(currDatafeed == "MyFx"){
+                // For MyFx, indexes 0..2 are Daily, Weekly and Monthly and 3 is Hourly. Index 4 is
+                // the "N/A" entry and returns without touching the chart.
+                if (Settings.Default.tf <= 2)               
+                    szErr = yahooReq.myFxRequest(currSymbol, datePicker.Value.Date, drawCount, calc.GetInTime(), Settings.Default.tf);
+                else if (Settings.Default.tf == 3) {
+                    szErr = yahooReq.MyFxHourlyRequest(currSymbol, 10);
+                }
+                else
+                    return;
+            }
+            else if (currDatafeed == "FXCM" && Settings.Default.tf > 0) {
+                // The combo index is cast straight to EFXCMTimeFrame. The order of the FXCM items
+                // in SetTimeFrameList must match that enum.
+                szErr = yahooReq.requestFXCM(currSymbol, (EFXCMTimeFrame) Settings.Default.tf, drawCount + calc.GetInTime());
+            }
+            // The Fourier step runs before the error check, on whatever ohlcArrReceived holds
+            // after the request.
+            if (fourierToggle.CheckState == CheckState.Checked)
+                calc.FourierExtrapolator(yahooReq.ohlcArrReceived);
+
+            // The chart is redrawn only when the request returned no error text. Otherwise the
+            // previous chart stays as it was.
+            if (szErr == null) {
+                 // The SAR points are cleared on every redraw, even when SAR is off, so a line
+                 // from an earlier symbol does not linger.
+                 if (chart.Series["ohlc"].Points.Count > 0) chart.Series["ohlc"].Points.Clear();
+                 chart.Series["SAR"].Points.Clear();
+                 // The number of bars drawn is capped at cheb_len. With 150 bars received and
+                 // cheb_len 200, only 150 are drawn.
+                 currDrawCount = yahooReq.ohlcArrReceived.Count > Settings.Default.cheb_len ? Settings.Default.cheb_len : yahooReq.ohlcArrReceived.Count;
+                 // ohlcArrReceived is walked from index currDrawCount-1 down to 0, so the points
+                 // are added in the reverse of the list order. With 300 bars received and cheb_len
+                 // 200, items 199..0 are drawn and items 200..299 are only available to the
+                 // calculations.
+                 for (int i = currDrawCount-1; i >=0; i--)
+                 {
+                   OHLC ohlc = yahooReq.ohlcArrReceived[i];
+                   // AddXY takes Y values as high, low, open, close, and the tooltip in
+                   // chart_MouseMove reads them by that order. Changing it here breaks both the
+                   // candle drawing and the tooltip.
+                   this.chart.Series["ohlc"].Points.AddXY(ohlc.sDate, ohlc.h, ohlc.l, ohlc.o, ohlc.c) ;
+                 }
+                 if (Settings.Default.is_sar)
+                     if(calc.CalcSAR(yahooReq.ohlcArrReceived, Settings.Default.sar_acc, Settings.Default.sar_max))
+                     {
+                         AddLineToChart(calc.sarLine, this.chart.Series["SAR"]);
+                     }
+                DrawTrend();
+                DrawIndicator();
+                DrawOscillator();
+            }
+            else
+                 System.Windows.Forms.MessageBox.Show(szErr, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+        }
+    }
+}
