@@ -7,19 +7,6 @@ namespace ChebTrendWin
         /// </summary>
         private System.ComponentModel.IContainer components = null;
 
-        /// <summary>
-        /// Clean up any resources being used.
-        /// </summary>
-        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-
         #region Windows Form Designer generated code
 
         /// <summary>
@@ -551,6 +538,7 @@ namespace ChebTrendWin
             this.groupsGridView.Size = new System.Drawing.Size(178, 368);
             this.groupsGridView.TabIndex = 4;
             this.groupsGridView.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.groupsGridView_CellClick);
+            this.groupsGridView.CellLeave += new System.Windows.Forms.DataGridViewCellEventHandler(this.groupsGridView_CellLeave);
             // 
             // chart
             // 

@@ -108,6 +108,95 @@ namespace ChebTrendWin
       }
     }
 
+    /// <summary>
+    /// The trend's length and order follow the Validating pattern above. ChebFill reuses the
+    /// order's coefficient array for the SuperSignal fit, so ss_order never exceeds cheb_order.
+    /// </summary>
+    private void txtChebLen_Validating(object sender, CancelEventArgs e)
+    {
+      int p = Properties.Settings.Default.cheb_len;
+      if (int.TryParse(txtChebLen.Text, out p))
+      {
+        if (p < 20)
+        {
+          p = 20;
+          txtChebLen.Text = p.ToString();
+        }
+        if (p > 999)
+        {
+          p = 999;
+          txtChebLen.Text = p.ToString();
+        }
+        Properties.Settings.Default.cheb_len = p;
+        Properties.Settings.Default.Save();
+      }
+    }
+
+    private void txtChebOrd_Validating(object sender, CancelEventArgs e)
+    {
+      int p = Properties.Settings.Default.cheb_order;
+      if (int.TryParse(txtChebOrd.Text, out p))
+      {
+        if (p < 2)
+        {
+          p = 2;
+          txtChebOrd.Text = p.ToString();
+        }
+        if (p > 30)
+        {
+          p = 30;
+          txtChebOrd.Text = p.ToString();
+        }
+        Properties.Settings.Default.cheb_order = p;
+        if (Properties.Settings.Default.ss_order > p)
+        {
+          Properties.Settings.Default.ss_order = p;
+          txtSSord.Text = p.ToString();
+        }
+        Properties.Settings.Default.Save();
+      }
+    }
+
+    private void txtSSord_Validating(object sender, CancelEventArgs e)
+    {
+      int p = Properties.Settings.Default.ss_order;
+      if (int.TryParse(txtSSord.Text, out p))
+      {
+        if (p < 2)
+        {
+          p = 2;
+          txtSSord.Text = p.ToString();
+        }
+        if (p > Properties.Settings.Default.cheb_order)
+        {
+          p = Properties.Settings.Default.cheb_order;
+          txtSSord.Text = p.ToString();
+        }
+        Properties.Settings.Default.ss_order = p;
+        Properties.Settings.Default.Save();
+      }
+    }
+
+    private void txtSSstdDev_Validating(object sender, CancelEventArgs e)
+    {
+      double s = Properties.Settings.Default.ss_stddev;
+      if (double.TryParse(txtSSstdDev.Text, out s))
+      {
+        if (s < 0.5)
+        {
+          s = 0.5;
+          txtSSstdDev.Text = string.Format("{0:N2}", s);
+        }
+        if (s > 5.0)
+        {
+          s = 5.0;
+          txtSSstdDev.Text = string.Format("{0:N2}", s);
+        }
+        Properties.Settings.Default.ss_stddev = s;
+        Properties.Settings.Default.Save();
+      }
+    }
+
     private void chkAdjClose_CheckedChanged(object sender, EventArgs e)
     {
     	Properties.Settings.Default.isUseAdjCls = chkAdjClose.Checked;

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Windows.Forms.DataVisualization.Charting;
 using System.Drawing;
 using System.Windows.Forms;
@@ -22,188 +23,6 @@ namespace ChebTrendWin
         private int currDrawCount;
         private Point? prevPosition = null;
         ToolTip tooltip = new System.Windows.Forms.ToolTip();
-        private System.ComponentModel.IContainer components = null;
-
-        private ToolStripContainer toolStripContainer1;
-        private ToolStrip toolStrip1;
-        private ToolStrip toolStrip3;
-        private TabControl tabCtrlMain;
-        private TabPage tabChart;
-        private Chart chart;
-        private TabPage tabSettings;
-        private GroupBox grpDataSet;
-        private RadioButton btnC;
-        private RadioButton btnL;
-        private RadioButton btnH;
-        private RadioButton btnO;
-        private GroupBox grpGroups;
-        private DataGridView groupsGridView;
-        private Button btnAddGroup;
-        private TextBox txtAddGroup;
-        private GroupBox grpSymbols;
-        private Button btnAddSymbol;
-        private DataGridView symbolsGridView;
-        private Button btn2group;
-        private DateTimePicker datePicker;
-        private ToolStripLabel toolStripLabel1;
-        private ToolStripComboBox indiList;
-        private ToolStripLabel toolStripLabel2;
-        private ToolStripComboBox oscList;
-        private ToolStripComboBox tfList;
-        private Button btnZip;
-        private ToolStripButton btnCandleOrOhlc;
-        private ToolStripButton btnChebOKalman;
-        private ToolStripButton fourierToggle;
-        private ToolStripLabel toolStripLabel3;
-        private ToolStripLabel lblDatSource;
-        private RadioButton btnT;
-        private CheckBox chkLogarithmic;
-        private CheckBox chkSSignal;
-        private CheckBox chkSignal;
-        private CheckBox chkSAR;
-        private GroupBox grpSS;
-        private MaskedTextBox txtSSstdDev;
-        private Label lblSSstddev;
-        private MaskedTextBox txtSSord;
-        private Label lblSSorder;
-        private GroupBox grpBoxCheb;
-        private MaskedTextBox txtChebOrd;
-        private Label lblChebOrder;
-        private MaskedTextBox txtChebLen;
-        private Label lblChebLen;
-        private CheckBox chkFibo;
-        private Label label1;
-        private ComboBox lstChartPalette;
-        private GroupBox grpMA;
-        private MaskedTextBox txtMAnum;
-        private Label label2;
-        private GroupBox grpMA0;
-        private RadioButton ma0ema;
-        private RadioButton ma0sma;
-        private RadioButton ma0wma;
-        private MaskedTextBox ma0period;
-        private Label label3;
-        private RadioButton ma0dema;
-        private GroupBox grpMA1;
-        private RadioButton ma1trima;
-        private RadioButton ma1tema;
-        private RadioButton ma1dema;
-        private RadioButton ma1wma;
-        private MaskedTextBox ma1period;
-        private Label label4;
-        private RadioButton ma1ema;
-        private RadioButton ma1sma;
-        private RadioButton ma0trima;
-        private RadioButton ma0tema;
-        private GroupBox grpMA2;
-        private RadioButton ma2trima;
-        private RadioButton ma2tema;
-        private RadioButton ma2dema;
-        private RadioButton ma2wma;
-        private MaskedTextBox ma2period;
-        private Label label5;
-        private RadioButton ma2ema;
-        private RadioButton ma2sma;
-        private GroupBox grpMA4;
-        private RadioButton ma4trima;
-        private RadioButton ma4tema;
-        private RadioButton ma4dema;
-        private RadioButton ma4wma;
-        private MaskedTextBox ma4period;
-        private Label label7;
-        private RadioButton ma4ema;
-        private RadioButton ma4sma;
-        private GroupBox grpMA3;
-        private RadioButton ma3trima;
-        private RadioButton ma3tema;
-        private RadioButton ma3dema;
-        private RadioButton ma3wma;
-        private MaskedTextBox ma3period;
-        private Label label6;
-        private RadioButton ma3ema;
-        private RadioButton ma3sma;
-        private GroupBox grpMA5;
-        private RadioButton ma5trima;
-        private RadioButton ma5tema;
-        private RadioButton ma5dema;
-        private RadioButton ma5wma;
-        private MaskedTextBox ma5period;
-        private Label label8;
-        private RadioButton ma5ema;
-        private RadioButton ma5sma;
-        private GroupBox groupBox1;
-        private MaskedTextBox bbStdDev;
-        private Label label10;
-        private RadioButton bbTRIMA;
-        private RadioButton bbTEMA;
-        private RadioButton bbDEMA;
-        private RadioButton bbWMA;
-        private MaskedTextBox bbPeriod;
-        private Label label9;
-        private RadioButton bbEMA;
-        private RadioButton bbSMA;
-        private CheckBox chkAdjClose;
-        private MaskedTextBox txtPrcChnlPeriod;
-        private Label label11;
-        private GroupBox groupBox2;
-        private MaskedTextBox txtSarMax;
-        private Label label12;
-        private MaskedTextBox txtSarAcc;
-        private Label label13;
-        private GroupBox groupBox3;
-        private MaskedTextBox txtMACDsignal;
-        private Label label16;
-        private MaskedTextBox txtMACDslow;
-        private Label label14;
-        private MaskedTextBox txtMACDfast;
-        private Label label15;
-        private GroupBox groupBox5;
-        private RadioButton stochTRIMA;
-        private RadioButton stochTEMA;
-        private RadioButton stochDEMA;
-        private RadioButton stochWMA;
-        private MaskedTextBox fastKperiod;
-        private Label label21;
-        private RadioButton stochEMA;
-        private RadioButton stochSMA;
-        private GroupBox groupBox4;
-        private MaskedTextBox eliotBackstep;
-        private Label label17;
-        private MaskedTextBox eliotDev;
-        private Label label18;
-        private MaskedTextBox eliotDepth;
-        private Label label19;
-        private MaskedTextBox slowDperiod;
-        private Label label23;
-        private MaskedTextBox slowKperiod;
-        private Label label20;
-        private MaskedTextBox fastDperiod;
-        private Label label22;
-        private GroupBox groupBox6;
-        private MaskedTextBox ChaikinSlow;
-        private Label label24;
-        private MaskedTextBox ChaikinFast;
-        private Label label25;
-        private GroupBox groupBox7;
-        private MaskedTextBox qqeSmooth;
-        private Label label26;
-        private MaskedTextBox qqeRSIperiod;
-        private Label label27;
-        private MaskedTextBox txtRSIperiod;
-        private Label label28;
-        private MaskedTextBox txtCCIperiod;
-        private Label label29;
-        private MaskedTextBox txtADXperiod;
-        private Label label30;
-        private MaskedTextBox txtMFIperiod;
-        private Label label31;
-        private MaskedTextBox txtStdDevPeriod;
-        private Label label32;
-        private MaskedTextBox txtWillRperiod;
-        private Label label33;
-        private ToolStripLabel toolStripLabel4;
-        private ToolStripTextBox txtComment;
-        private ToolStripLabel toolStripLabel5;
 
         public MainForm()
         {
@@ -453,7 +272,9 @@ namespace ChebTrendWin
 
         private void groupsGridView_CellLeave(object sender, DataGridViewCellEventArgs e)
         {
-            // Edits to a group cell are written to the database when the cell loses focus.
+            // Edits to a group cell are written to the database when the cell loses focus. The
+            // grid ends the row's edit only when the row is left, so it is ended here first.
+            mySqlite.dataSet.Tables["Groups"].Rows[e.RowIndex].EndEdit();
             this.mySqlite.groupsDataAdapter.Update(mySqlite.dataSet, "Groups");
         }
 
@@ -616,6 +437,251 @@ namespace ChebTrendWin
                    tooltip.Show(String.Format("{0} {1:N2}", prop.AxisLabel, prop.YValues[0]), this.chart, pos.X, pos.Y - 15);
                 }
             }
+        }
+
+        /// <summary>
+        /// Puts a Calc line, oldest first and ending at the newest bar, on the series: one point
+        /// per drawn bar, empty before the line begins.
+        /// </summary>
+        private void AddLineToChart(List<double> line, Series series)
+        {
+            series.Points.Clear();
+            // line[j] belongs to the drawn bar currDrawCount - line.Count + j; a line longer than
+            // the drawn bars starts before them.
+            int offset = currDrawCount - line.Count;
+            for (int i = 0; i < currDrawCount; i++)
+            {
+                string label = yahooReq.ohlcArrReceived[currDrawCount - 1 - i].sDate;
+                if (i < offset)
+                    series.Points[series.Points.AddXY(label, 0)].IsEmpty = true;
+                else
+                    series.Points.AddXY(label, line[i - offset]);
+            }
+        }
+
+        private void DrawTrend()
+        {
+            string[] names = { "Cheb", "Cheb1", "Cheb2", "Cheb3" };
+            foreach (string name in names)
+                chart.Series[name].Points.Clear();
+            if (!calc.ChebFill(yahooReq.ohlcArrReceived, Settings.Default.cheb_len, Settings.Default.cheb_order))
+                return;
+            // The trend lines are newest first, AddLineToChart takes them oldest first.
+            for (int i = 0; i < (Settings.Default.is_ss ? names.Length : 1); i++)
+            {
+                List<double> line = new List<double>(calc.chebLines[i]);
+                line.Reverse();
+                AddLineToChart(line, chart.Series[names[i]]);
+            }
+        }
+
+        private void DrawIndicator()
+        {
+            List<OHLC> bars = yahooReq.ohlcArrReceived;
+            int used = 0;
+            switch (Settings.Default.indi)
+            {
+                case 1:
+                    if (calc.CalcMA(bars)) used = Settings.Default.ma_num;
+                    break;
+                case 2:
+                    if (calc.CalcBB(bars, Settings.Default.bb_period, Settings.Default.bb_stddev, Settings.Default.bb_ma_type)) used = 3;
+                    break;
+                case 3:
+                    if (calc.CalcFBB(bars)) used = 7;
+                    break;
+                case 4:
+                    if (calc.PriceChannel(bars, Settings.Default.prc_channel_period)) used = 3;
+                    break;
+                case 5:
+                    // The AD line has a scale of its own, so it leaves the price's secondary axis.
+                    if (calc.CalcAD(bars)) used = 1;
+                    chart.Series["Line1"].YAxisType = AxisType.Primary;
+                    break;
+            }
+            for (int i = 0; i < 7; i++)
+            {
+                Series series = chart.Series["Line" + (i + 1)];
+                if (i < used)
+                    AddLineToChart(calc.lines[i], series);
+                else
+                    series.Points.Clear();
+                if (Settings.Default.indi == 1)
+                    series.LegendText = calc.getMAstring(i);
+            }
+        }
+
+        private void DrawOscillator()
+        {
+            List<OHLC> bars = yahooReq.ohlcArrReceived;
+            // Each Calc method clears oscLines first, so a line it does not fill stays empty.
+            switch (Settings.Default.osc)
+            {
+                case 0: calc.CalcMACD(bars); break;
+                case 1: calc.CalcADOSC(bars); break;
+                case 2: calc.CalcBBprcB(bars, Settings.Default.bb_period, Settings.Default.bb_stddev, Settings.Default.bb_ma_type, true); break;
+                case 3: calc.CalcBBprcB(bars, Settings.Default.bb_period, Settings.Default.bb_stddev, Settings.Default.bb_ma_type, false); break;
+                case 4: calc.CalcSTOCH(bars); break;
+                case 5: calc.CalcRSI(bars); break;
+                case 6: calc.CalcCCI(bars); break;
+                case 7: calc.CalcADX(bars); break;
+                case 8: calc.CalcMFI(bars, Settings.Default.mfi_period); break;
+                case 9: calc.CalcStdDev(bars); break;
+                case 10: calc.CalcSTOCHF(bars); break;
+                case 11: calc.CalcElliotWaveOscillator(bars); break;
+                case 12: calc.CalcQQE(bars); break;
+                case 13: calc.CalcWillR(bars); break;
+            }
+            for (int i = 0; i < 4; i++)
+                AddLineToChart(calc.oscLines[i], chart.Series["Osc" + (i + 1)]);
+        }
+
+        private void tfList_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            // Clearing the list while SetTimeFrameList rebuilds it leaves no selection.
+            if (tfList.SelectedIndex < 0)
+                return;
+            Settings.Default.tf = tfList.SelectedIndex;
+            Settings.Default.Save();
+            // The constructor sets the lists before any symbol is charted.
+            if (currSymbol != null)
+                UpdateChart();
+        }
+
+        private void indiList_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            Settings.Default.indi = indiList.SelectedIndex;
+            Settings.Default.Save();
+            if (currSymbol != null)
+                UpdateChart();
+        }
+
+        private void oscList_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            Settings.Default.osc = oscList.SelectedIndex;
+            Settings.Default.Save();
+            if (currSymbol != null)
+                UpdateChart();
+        }
+
+        private void datePicker_ValueChanged(object sender, EventArgs e)
+        {
+            if (currSymbol != null)
+                UpdateChart();
+        }
+
+        private void tabCtrlMain_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            // Settings changed on the Settings tab take effect on the way back to the chart.
+            if (tabCtrlMain.SelectedTab == tabChart && currSymbol != null)
+                UpdateChart();
+        }
+
+        private void btnCandleOrOhlc_Click(object sender, EventArgs e)
+        {
+            Settings.Default.is_candle = !Settings.Default.is_candle;
+            Settings.Default.Save();
+            SetCandleOrOhlc();
+        }
+
+        private void btnChebOKalman_Click(object sender, EventArgs e)
+        {
+            Settings.Default.isKalman = !Settings.Default.isKalman;
+            Settings.Default.Save();
+            SetKalmanOrCheb();
+        }
+
+        private void btnH_CheckedChanged(object sender, EventArgs e)
+        {
+            if (btnH.Checked)
+            {
+                btnO.Checked = false;
+                btnL.Checked = false;
+                btnC.Checked = false;
+                btnT.Checked = false;
+                Properties.Settings.Default.datasource = 1;
+                Properties.Settings.Default.Save();
+            }
+        }
+
+        private void btnL_CheckedChanged(object sender, EventArgs e)
+        {
+            if (btnL.Checked)
+            {
+                btnO.Checked = false;
+                btnH.Checked = false;
+                btnC.Checked = false;
+                btnT.Checked = false;
+                Properties.Settings.Default.datasource = 2;
+                Properties.Settings.Default.Save();
+            }
+        }
+
+        private void btnC_CheckedChanged(object sender, EventArgs e)
+        {
+            if (btnC.Checked)
+            {
+                btnO.Checked = false;
+                btnH.Checked = false;
+                btnL.Checked = false;
+                btnT.Checked = false;
+                Properties.Settings.Default.datasource = 3;
+                Properties.Settings.Default.Save();
+            }
+        }
+
+        private void btnT_CheckedChanged(object sender, EventArgs e)
+        {
+            if (btnT.Checked)
+            {
+                btnO.Checked = false;
+                btnH.Checked = false;
+                btnL.Checked = false;
+                btnC.Checked = false;
+                Properties.Settings.Default.datasource = 4;
+                Properties.Settings.Default.Save();
+            }
+        }
+
+        private void chkLogarithmic_CheckedChanged(object sender, EventArgs e)
+        {
+            Settings.Default.isLogarithmic = chkLogarithmic.Checked;
+            Settings.Default.Save();
+            // The price series stand on the secondary axis of the top area.
+            chart.ChartAreas["ChartAreaTop"].AxisY2.IsLogarithmic = chkLogarithmic.Checked;
+        }
+
+        private void chkSAR_CheckedChanged(object sender, EventArgs e)
+        {
+            Settings.Default.is_sar = chkSAR.Checked;
+            Settings.Default.Save();
+        }
+
+        private void chkSSignal_CheckedChanged(object sender, EventArgs e)
+        {
+            Settings.Default.is_ss = chkSSignal.Checked;
+            Settings.Default.Save();
+        }
+
+        private void chkSignal_CheckedChanged(object sender, EventArgs e)
+        {
+            Settings.Default.is_signal = chkSignal.Checked;
+            Settings.Default.Save();
+        }
+
+        private void lstChartPalette_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            Settings.Default.chart_palette = (ChartColorPalette)lstChartPalette.SelectedIndex;
+            Settings.Default.Save();
+        }
+
+        private void btnZip_Click(object sender, EventArgs e)
+        {
+            GroupScan();
+        }
+
+        private void chart_PostPaint(object sender, ChartPaintEventArgs e)
+        {
         }
 
         private void UpdateChart()

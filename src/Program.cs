@@ -165,6 +165,7 @@ namespace ChebTrendWin
             // Exceptions on the UI thread go to Application.ThreadException instead of reaching
             // AppDomain.UnhandledException.
             Application.SetUnhandledExceptionMode(UnhandledExceptionMode.CatchException);
+            Application.ThreadException += Application_ThreadException;
             AppDomain.CurrentDomain.UnhandledException += CurrentDomain_UnhandledException;
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
@@ -197,6 +198,13 @@ namespace ChebTrendWin
                     Application.Exit();
                 }
             }
+        }
+
+        private static void Application_ThreadException(object sender, System.Threading.ThreadExceptionEventArgs t)
+        {
+            // Abort ends the program; Retry and Ignore go on with the message loop.
+            if (ShowThreadExceptionDialog("Windows Forms Error", t.Exception) == DialogResult.Abort)
+                Application.Exit();
         }
 
         private static DialogResult ShowThreadExceptionDialog(string title, Exception e)

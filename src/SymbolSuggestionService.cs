@@ -10,7 +10,7 @@ namespace ChebTrendWin
 {
     public class SymbolSuggestionService
     {
-        private const string FirebaseDatabaseUrl = "https://your-project-id.firebaseio.example/";
+        private static readonly string FirebaseDatabaseUrl = Properties.Settings.Default.firebase_url;
         private readonly FirebaseClient firebaseClient;
         public SymbolSuggestionService()
         {
