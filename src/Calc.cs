@@ -149,8 +149,7 @@ namespace ChebTrendWin
 
             int rsiLookback = Core.RsiLookback(Properties.Settings.Default.rsi_period);
             int cciLookback = Core.CciLookback(Properties.Settings.Default.cci_period);
-            // ADX lookback is computed from cci_period, while CalcADX uses adx_period.
-            int adxLookback = Core.AdxLookback(Properties.Settings.Default.cci_period);
+            int adxLookback = Core.AdxLookback(Properties.Settings.Default.adx_period);
             int mfiLookback = Core.MfiLookback(Properties.Settings.Default.mfi_period);
             int stdDevLookback = Core.StdDevLookback(Properties.Settings.Default.stddev_period, 1);
             int stochFLookback = Core.StochFLookback(Properties.Settings.Default.stoch_fastk, Properties.Settings.Default.fastd_period, (Core.MAType)Properties.Settings.Default.stoch_matype);
@@ -276,7 +275,7 @@ namespace ChebTrendWin
                     // For example, with bands 90 and 110 and a price of 105: 100 * (15 - 10) / 10
                     // = 50.
                     if (uprLine[j] != lwrLine[j])
-                        dTmp = 100 *((pdVolume[j] - lwrLine[j]) - (uprLine[j] - lwrLine[j])/2)/((uprLine[j] - lwrLine[j])/2);
+                        dTmp = 100 *((pdVolume[j + outBegIdx] - lwrLine[j]) - (uprLine[j] - lwrLine[j])/2)/((uprLine[j] - lwrLine[j])/2);
 
                     this.oscLines[0].Add(dTmp);
                     this.oscLines[1].Add(100);
@@ -285,7 +284,7 @@ namespace ChebTrendWin
                 else
                 {
                     if (uprLine[j] != lwrLine[j])
-                        dTmp = 100 * (pdVolume[j] - lwrLine[j]) / (uprLine[j] - lwrLine[j]);
+                        dTmp = 100 * (pdVolume[j + outBegIdx] - lwrLine[j]) / (uprLine[j] - lwrLine[j]);
 
                     this.oscLines[0].Add(dTmp);
                     this.oscLines[1].Add(100);
@@ -486,14 +485,14 @@ namespace ChebTrendWin
 
             if (retCode != Core.RetCode.Success) return bSuccess;
 
-            // oscLines[0] takes arrVolume[0..outNBElement), the oldest volumes and not aligned to
-            // outBegIdx, while oscLines[1] takes the oscillator.
+            // oscLines[0] takes the volume of the bar of each oscillator value, oscLines[1] the
+            // oscillator.
             for (int j = 0; j < outNBElement; j++)
             {
-                if (oscMax < arrVolume[j]) oscMax = arrVolume[j];
+                if (oscMax < arrVolume[j + outBegIdx]) oscMax = arrVolume[j + outBegIdx];
                 if (oscMax < arrADOsc[j]) oscMax = arrADOsc[j];
 
-                this.oscLines[0].Add(arrVolume[j]);
+                this.oscLines[0].Add(arrVolume[j + outBegIdx]);
                 this.oscLines[1].Add(arrADOsc[j]);
             }
             bSuccess = true;
@@ -835,17 +834,16 @@ namespace ChebTrendWin
                 arrPlus[j] = arrMinus[j] = arrADX[j] = 0;
             }
 
-            int outBegIdx;
+            int outBegIdx, plusBegIdx, minusBegIdx;
             int outNBElement;
-            // PlusDI, MinusDI and Adx have different lookbacks, but each writes from index 0. Only
-            // the last call's outNBElement bounds the output loop, so the three lines are not
-            // aligned by bar.
-            Core.RetCode retCode = Core.PlusDI(0, arrClose.Length - 1, arrHigh, arrLow, arrClose, Properties.Settings.Default.adx_period, out outBegIdx, out outNBElement, arrPlus);
+            // PlusDI, MinusDI and Adx have different lookbacks, but each writes from index 0, so
+            // the DI lines are read from the bar where Adx begins.
+            Core.RetCode retCode = Core.PlusDI(0, arrClose.Length - 1, arrHigh, arrLow, arrClose, Properties.Settings.Default.adx_period, out plusBegIdx, out outNBElement, arrPlus);
 
             if (retCode != Core.RetCode.Success)
                 return bSuccess;
 
-            retCode = Core.MinusDI(0, arrClose.Length - 1, arrHigh, arrLow, arrClose, Properties.Settings.Default.adx_period, out outBegIdx, out outNBElement, arrMinus);
+            retCode = Core.MinusDI(0, arrClose.Length - 1, arrHigh, arrLow, arrClose, Properties.Settings.Default.adx_period, out minusBegIdx, out outNBElement, arrMinus);
 
             if (retCode != Core.RetCode.Success)
                 return bSuccess;
@@ -857,12 +855,14 @@ namespace ChebTrendWin
 
             for (int j = 0; j < outNBElement; j++)
             {
-                if (oscMax < arrPlus[j]) oscMax = arrPlus[j];
-                if (oscMax < arrMinus[j]) oscMax = arrMinus[j];
+                double plus = arrPlus[j + outBegIdx - plusBegIdx];
+                double minus = arrMinus[j + outBegIdx - minusBegIdx];
+                if (oscMax < plus) oscMax = plus;
+                if (oscMax < minus) oscMax = minus;
                 if (oscMax < arrADX[j]) oscMax = arrADX[j];
 
-                this.oscLines[0].Add(arrPlus[j]);
-                this.oscLines[1].Add(arrMinus[j]);
+                this.oscLines[0].Add(plus);
+                this.oscLines[1].Add(minus);
                 this.oscLines[2].Add(arrADX[j]);
             }
             bSuccess = true;
@@ -1005,11 +1005,11 @@ namespace ChebTrendWin
 
             for (int j = 1; j < outNBElement2; j++)
             {
-                if (oscMax < arrRSI2[j]) oscMax = arrRSI2[j];
+                if (oscMax < arrRSI2[j + iOuter]) oscMax = arrRSI2[j + iOuter];
                 this.oscLines[0].Add(50);
-                // arrRSI2[j] is plotted without the iOuter offset used to build arrRSI6, so the
-                // two lines are shifted relative to each other by iOuter bars.
-                this.oscLines[1].Add(arrRSI2[j]);
+                // arrRSI2 is read with the iOuter offset used to build arrRSI6, so both lines
+                // stand at the same bar.
+                this.oscLines[1].Add(arrRSI2[j + iOuter]);
                 this.oscLines[2].Add(arrRSI6[j]);
             }
             bSuccess = true;
@@ -1225,12 +1225,12 @@ namespace ChebTrendWin
                 dFBBClose[i] = ohlcArrReceived[inTimeSize - i - 1].c;
                 dMA[i] = 0;
             }
-            int outBegIdx;
-            int outNBElement;
+            int outBegIdx, maBegIdx;
+            int outNBElement, maNBElement;
 
             Core.RetCode retCode;
 
-            retCode = Core.MovingAverage(0, inTimeSize - 1, dFBBClose, Properties.Settings.Default.fbb_period, (Core.MAType)Properties.Settings.Default.fbb_ma_type, out outBegIdx, out outNBElement, dMA);
+            retCode = Core.MovingAverage(0, inTimeSize - 1, dFBBClose, Properties.Settings.Default.fbb_period, (Core.MAType)Properties.Settings.Default.fbb_ma_type, out maBegIdx, out maNBElement, dMA);
 
             if (retCode != Core.RetCode.Success)
                 return bSuccess;
@@ -1240,17 +1240,21 @@ namespace ChebTrendWin
             if (retCode != Core.RetCode.Success)
                 return bSuccess;
 
-            // The MA and ATR outputs both start at index 0 of their arrays. They are aligned only
-            // when both lookbacks are equal; outNBElement comes from ATR.
-            for (int j = 0; j < outNBElement; j++)
+            // The MA and ATR outputs both start at index 0 of their arrays, each at its own
+            // lookback, so both are read from the bar where the later one begins.
+            int begIdx = Math.Max(maBegIdx, outBegIdx);
+            int count = Math.Min(maNBElement - (begIdx - maBegIdx), outNBElement - (begIdx - outBegIdx));
+            for (int j = 0; j < count; j++)
             {
-                this.lines[0].Add(dMA[j]);
-                this.lines[1].Add(dMA[j] + dATR[j] * 1.618);
-                this.lines[2].Add(dMA[j] - dATR[j] * 1.618);
-                this.lines[3].Add(dMA[j] + dATR[j] * 2.618);
-                this.lines[4].Add(dMA[j] - dATR[j] * 2.618);
-                this.lines[5].Add(dMA[j] + dATR[j] * 4.618);
-                this.lines[6].Add(dMA[j] - dATR[j] * 4.618);
+                double ma = dMA[j + begIdx - maBegIdx];
+                double atr = dATR[j + begIdx - outBegIdx];
+                this.lines[0].Add(ma);
+                this.lines[1].Add(ma + atr * 1.618);
+                this.lines[2].Add(ma - atr * 1.618);
+                this.lines[3].Add(ma + atr * 2.618);
+                this.lines[4].Add(ma - atr * 2.618);
+                this.lines[5].Add(ma + atr * 4.618);
+                this.lines[6].Add(ma - atr * 4.618);
             }
 
             bSuccess = true;

@@ -414,24 +414,20 @@ namespace ChebTrendWin
       }
     }
 
-    /// <summary>
-    /// This handler reads and rewrites fastKperiod's text, not a box of its own, and stores the
-    /// result as fastd_period.
-    /// </summary>
     private void fastDperiod_Validating(object sender, CancelEventArgs e)
     {
       int p = Properties.Settings.Default.fastd_period;
-      if (int.TryParse(fastKperiod.Text, out p))
+      if (int.TryParse(fastDperiod.Text, out p))
       {
         if (p < 2)
         {
           p = 2;
-          fastKperiod.Text = p.ToString();
+          fastDperiod.Text = p.ToString();
         }
         if (p > 100)
         {
           p = 100;
-          fastKperiod.Text = p.ToString();
+          fastDperiod.Text = p.ToString();
         }
         Properties.Settings.Default.fastd_period = p;
         Properties.Settings.Default.Save();
@@ -799,10 +795,10 @@ namespace ChebTrendWin
     private void GroupScan()
     {
       int cheb_len = Properties.Settings.Default.cheb_len;
-      string r = "Not implemented";
       int inTime = calc.GetInTime();
       foreach(DataRow dr in mySqlite.dataSet.Tables["Symbols"].Rows)
       {
+        string r = "Not implemented";
         string datafeed = dr["datafeed"].ToString();
         string symbol = dr["symbol"].ToString();
         string exch = dr["exch"].ToString();
@@ -835,9 +831,8 @@ namespace ChebTrendWin
           r = yahooReq.requestFXCM(symbol, (EFXCMTimeFrame)Properties.Settings.Default.tf, cheb_len + inTime);
         }
         // Any non-null result from the request skips this symbol, so only a null result goes on to
-        // the trend calculation. r starts as "Not implemented" and keeps the previous symbol's
-        // value when no datafeed branch matches, so a row with an unknown feed is skipped, or is
-        // scored against stale data if the previous request returned null.
+        // the trend calculation. r starts as "Not implemented" on every row, so a row with an
+        // unknown feed is skipped.
         if (r != null) continue;
         if (calc.ChebFill(yahooReq.ohlcArrReceived, Properties.Settings.Default.cheb_len, Properties.Settings.Default.cheb_order))
         {
