@@ -137,7 +137,10 @@ namespace ChebTrendWin.Tests
             service = Process.Start(new ProcessStartInfo("python3", $"stubs/DataService/dataservice.py {url.Port}")
             {
                 WorkingDirectory = dir,
-                UseShellExecute = false
+                UseShellExecute = false,
+                // The service holds none of the test run's output streams open.
+                RedirectStandardOutput = true,
+                RedirectStandardError = true
             });
             AppDomain.CurrentDomain.ProcessExit += (s, e) => service.Kill();
             Assert.True(Until(() => Answers(url), 10000), "the stand-in data service does not answer");
