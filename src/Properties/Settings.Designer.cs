@@ -492,7 +492,7 @@ namespace ChebTrendWin.Properties
         }
 
         [System.Configuration.UserScopedSetting]
-        [System.Configuration.DefaultSettingValue("5")]
+        [System.Configuration.DefaultSettingValue("10")]
         public float zz_deviation
         {
             get { return (float)this["zz_deviation"]; }

@@ -196,7 +196,12 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
         public DataPointCollection Points { get; private set; }
         public string ChartArea { get; set; } = "";
-        public SeriesChartType ChartType { get; set; } = SeriesChartType.Column;
+        public SeriesChartType ChartType
+        {
+            get { return chartType; }
+            set { chartType = value; Invalidate(); }
+        }
+        private SeriesChartType chartType = SeriesChartType.Column;
         public AxisType YAxisType { get; set; }
         public bool IsVisibleInLegend { get; set; } = true;
         public string Legend { get; set; } = "";
