@@ -1568,10 +1568,10 @@ namespace ChebTrendWin
 
             //force it to match the last point
             double dif = ser[0] - udf_pr_line[udf_pr];
-            // t0 is the average bar spacing, which assumes index 0 is the latest date. It is used
-            // to time-stamp the predicted bars.
+            // t0 is the average bar spacing, the span over the count of intervals, which assumes
+            // index 0 is the latest date. It is used to time-stamp the predicted bars.
             var t0 = ohlcArrReceived[0].d - ohlcArrReceived[ohlcArrReceived.Count - 1].d;
-            t0 = TimeSpan.FromTicks(t0.Ticks / ohlcArrReceived.Count);
+            t0 = TimeSpan.FromTicks(t0.Ticks / Math.Max(ohlcArrReceived.Count - 1, 1));
 
             var ctime = ohlcArrReceived[0].d;
 

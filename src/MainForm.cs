@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Windows.Forms.DataVisualization.Charting;
 using System.Drawing;
 using System.Windows.Forms;
@@ -273,8 +274,9 @@ namespace ChebTrendWin
         private void groupsGridView_CellLeave(object sender, DataGridViewCellEventArgs e)
         {
             // Edits to a group cell are written to the database when the cell loses focus. The
-            // grid ends the row's edit only when the row is left, so it is ended here first.
-            mySqlite.dataSet.Tables["Groups"].Rows[e.RowIndex].EndEdit();
+            // grid ends the row's edit only when the row is left, so it is ended here first, on the
+            // table row that the grid row shows.
+            ((DataRowView)groupsGridView.Rows[e.RowIndex].DataBoundItem).Row.EndEdit();
             this.mySqlite.groupsDataAdapter.Update(mySqlite.dataSet, "Groups");
         }
 
@@ -312,9 +314,9 @@ namespace ChebTrendWin
             if (e.ColumnIndex != CTRL_CELL)
             {
                 this.grpSymbols.Visible = true;
-                // e.RowIndex is used as an index into the DataTable. This depends on the grid rows
-                // staying in the same order as the table rows, with no sorting.
-                string currGroup = mySqlite.dataSet.Tables["Groups"].Rows[e.RowIndex]["id"].ToString();
+                // The id is read from the table row that the grid row shows, so a sorted grid
+                // opens the group clicked.
+                string currGroup = ((DataRowView)groupsGridView.Rows[e.RowIndex].DataBoundItem)["id"].ToString();
                 this.currentGroupID = Convert.ToInt32(currGroup);
                 mySqlite.SymbolsByGroups(currentGroupID);
                 this.ApplySymbolsToGrid();
@@ -324,10 +326,11 @@ namespace ChebTrendWin
                 if (MessageBox.Show("Are you sure to delete?", "Deleting...", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
                     int indexToDell = e.RowIndex;
-                    // The grid row is removed first, and then the DataTable row with the same
-                    // index is marked deleted and pushed to the database.
+                    // The table row that the grid row shows is taken before the grid row is
+                    // removed, and then marked deleted and pushed to the database.
+                    DataRow rowToDell = ((DataRowView)groupsGridView.Rows[indexToDell].DataBoundItem).Row;
                     groupsGridView.Rows.RemoveAt(indexToDell);
-                    mySqlite.dataSet.Tables["Groups"].Rows[indexToDell].Delete();
+                    rowToDell.Delete();
                     mySqlite.groupsDataAdapter.Update(mySqlite.dataSet, "Groups");
                     mySqlite.dataSet.Tables["Groups"].AcceptChanges();              
                 }
@@ -371,25 +374,28 @@ namespace ChebTrendWin
             }
             else
                 MessageBox.Show("Nothing added", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-               
+            addSymbDlg.Dispose();
         }
 
         private void symbolsGridView_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             if (e.RowIndex < 0)
                 return;
+            // The table row that the grid row shows is used, so a sorted grid acts on the symbol
+            // clicked.
+            DataRow row = ((DataRowView)symbolsGridView.Rows[e.RowIndex].DataBoundItem).Row;
             // CTRL_CELL_SYMB is the delete column of the symbols grid. Any other cell selects the
             // symbol and charts it.
             if (e.ColumnIndex != CTRL_CELL_SYMB)
             {
-                currSymbol = mySqlite.dataSet.Tables["Symbols"].Rows[e.RowIndex]["symbol"].ToString();
-                currExch = mySqlite.dataSet.Tables["Symbols"].Rows[e.RowIndex]["exch"].ToString();
-                txtComment.Text = mySqlite.dataSet.Tables["Symbols"].Rows[e.RowIndex]["comment"].ToString();
-                this.currRow = e.RowIndex;
+                currSymbol = row["symbol"].ToString();
+                currExch = row["exch"].ToString();
+                txtComment.Text = row["comment"].ToString();
+                this.currRow = mySqlite.dataSet.Tables["Symbols"].Rows.IndexOf(row);
                 // SetTimeFrameList returns false only when the datafeed is unchanged, and then the
                 // chart is redrawn right here. When the feed changes, it rebuilds tfList and sets
                 // SelectedIndex, and any redraw must come from the combo's change handler.
-                if (!SetTimeFrameList(mySqlite.dataSet.Tables["Symbols"].Rows[e.RowIndex]["datafeed"].ToString()))
+                if (!SetTimeFrameList(row["datafeed"].ToString()))
                     this.UpdateChart();
             }
             else
@@ -398,7 +404,7 @@ namespace ChebTrendWin
                 {
                     int indexToDell = e.RowIndex;
                     symbolsGridView.Rows.RemoveAt(indexToDell);
-                    mySqlite.dataSet.Tables["Symbols"].Rows[indexToDell].Delete();
+                    row.Delete();
                     mySqlite.symbolsDataAdapter.Update(mySqlite.dataSet, "Symbols");
                     mySqlite.dataSet.Tables["Symbols"].AcceptChanges();
                 }

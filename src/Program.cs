@@ -110,17 +110,21 @@ namespace ChebTrendWin
         private void AddYahooSymbol(int id, int grpID, string symbol, string descr)
         {
             SQLiteCommand cmdc = sqlite_conn.CreateCommand();
-            cmdc.CommandText = $"insert into Symbols (groupID, symbol, datafeed) values ({grpID}, @symbol, 'Yahoo');";
+            cmdc.CommandText = $"insert into Symbols (groupID, symbol, descr, datafeed) values ({grpID}, @symbol, @descr, 'Yahoo');";
             cmdc.Parameters.AddWithValue("@symbol", symbol ?? string.Empty);
+            cmdc.Parameters.AddWithValue("@descr", descr);
             cmdc.ExecuteNonQuery();
         }
 
+        // Symbols has no id column; id is the row id, which the seed symbols get in order.
         public void UpdateSymbComment(int id, string comment)
         {
             SQLiteCommand cmdc = sqlite_conn.CreateCommand();
-            cmdc.CommandText = $"update Symbols set comment = @comment where id = {id};";
+            cmdc.CommandText = $"update Symbols set comment = @comment where rowid = {id};";
             cmdc.Parameters.AddWithValue("@comment", comment ?? string.Empty);
+            sqlite_conn.Open();
             cmdc.ExecuteNonQuery();
+            sqlite_conn.Close();
         }
 
         public void SymbolsByGroups(int groupID)
@@ -191,7 +195,7 @@ namespace ChebTrendWin
             {
                 try
                 {
-                    MessageBox.Show("Fatal Non-UI Error", "Fatal Non-UI Error. Could not write the error to the event log. Reason: " + exc.Message, MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                    MessageBox.Show("Fatal Non-UI Error. Could not write the error to the event log. Reason: " + exc.Message, "Fatal Non-UI Error", MessageBoxButtons.OK, MessageBoxIcon.Stop);
                 }
                 finally
                 {

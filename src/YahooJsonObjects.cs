@@ -44,7 +44,10 @@ namespace ChebTrendWin
 
     public class AdjClose
     {
-        public IList<double> adjclose { get; set; }
+        /// <summary>
+        /// Nullable like the quote values, as the service can send null for a bar.
+        /// </summary>
+        public IList<Nullable<double>> adjclose { get; set; }
     }
 
     public class Error

@@ -168,7 +168,7 @@ namespace ChebTrendWin
                         continue;
                     double k = 1;
                     if (Properties.Settings.Default.isUseAdjCls && result.indicators.adjclose != null)
-                        k = result.indicators.adjclose[0].adjclose[i] / quote.close[i].Value;
+                        k = (result.indicators.adjclose[0].adjclose[i] ?? quote.close[i].Value) / quote.close[i].Value;
                     OHLC bar = default(OHLC);
                     bar.o = quote.open[i].Value * k;
                     bar.h = quote.high[i].Value * k;

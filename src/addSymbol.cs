@@ -53,7 +53,8 @@ namespace ChebTrendWin
             }
             else
             {
-                Suggestion e1 = yr.suggestionList[lstYahooSugg.SelectedIndex];
+                // The list shows only the suggestions with an exchange and a symbol.
+                Suggestion e1 = yr.suggestionList.Where(e2 => e2.exchange != null && e2.symbol != null).ElementAt(lstYahooSugg.SelectedIndex);
 
                 sSymb = e1.symbol;
                 sDataFeed = "Yahoo";
@@ -101,7 +102,7 @@ namespace ChebTrendWin
                 MessageBoxButtons.OK, MessageBoxIcon.Warning);
             else
             {
-                Suggestion s = yr.suggestionList[lstGoogleSugg.SelectedIndex];
+                Suggestion s = yr.suggestionList.Where(e1 => e1.exchange != null && e1.symbol != null).ElementAt(lstGoogleSugg.SelectedIndex);
 
                 sSymb = s.symbol;
                 sDataFeed = "Google";

@@ -7,7 +7,7 @@ Usage: python3 dataservice.py [PORT]        (listens on 127.0.0.1, PORT defaults
   GET /v8/finance/chart/<SYMBOL>?period1=<unix>&period2=<unix>&interval=1d|1wk|1mo
   GET /v8/finance/chart/<SYMBOL>?range=<N>d|<N>wk|<N>mo|<N>y|ytd|max&interval=1m|5m|...|1d|1wk|1mo
       Daily bars come from data/<SYMBOL>.csv (date,open,high,low,close,adjclose,volume), stamped
-      at 14:30 UTC of their date; 1-minute bars from data/<SYMBOL>_1m.csv
+      at 14:30 UTC of their date, an empty adjclose sent as null; 1-minute bars from data/<SYMBOL>_1m.csv
       (time,open,high,low,close,volume; time in unix seconds, UTC).
   GET /tickers.json[?orderBy="ticker"&equalTo="AAPL"]
       Entries of data/tickers.json whose field equals the value exactly, as one JSON object.
@@ -47,7 +47,8 @@ def load_daily(path):
             ts = int(dt.datetime(day.year, day.month, day.day, 14, 30, tzinfo=UTC).timestamp())
             bars.append({"t": ts, "o": float(row["open"]), "h": float(row["high"]),
                          "l": float(row["low"]), "c": float(row["close"]),
-                         "a": float(row["adjclose"]), "v": int(row["volume"])})
+                         "a": float(row["adjclose"]) if row["adjclose"] else None,
+                         "v": int(row["volume"])})
     bars.sort(key=lambda b: b["t"])
     return bars
 

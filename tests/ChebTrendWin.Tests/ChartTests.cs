@@ -242,6 +242,24 @@ namespace ChebTrendWin.Tests
                 Assert.Equal("earnings soon", form.txtComment.Text);
                 Ui.ClickCell(form.symbolsGridView, 2, 0);
                 Assert.Equal("", form.txtComment.Text);
+
+                // Sorted by symbol from the end, the first row is MSFT, and its comment is the
+                // one shown and saved.
+                form.symbolsGridView.Sort(form.symbolsGridView.Columns["symbol"], ListSortDirection.Descending);
+                Ui.ClickCell(form.symbolsGridView, 2, 0);
+                Assert.Equal("earnings soon", form.txtComment.Text);
+                form.txtComment.Text = "split";
+                Ui.Raise(form.txtComment, "OnValidating", new CancelEventArgs());
+                form.Close();
+
+                // A comment saved by the symbol's row id.
+                new MySqlite().UpdateSymbComment(3, "no bars");
+                form = Chart(1);
+                Assert.Equal("split", form.txtComment.Text);
+                Ui.ClickCell(form.symbolsGridView, 2, 0);
+                Assert.Equal("", form.txtComment.Text);
+                Ui.ClickCell(form.symbolsGridView, 2, 2);
+                Assert.Equal("no bars", form.txtComment.Text);
                 form.Close();
             });
         }

@@ -85,6 +85,21 @@ namespace ChebTrendWin.Tests
                 Assert.Equal("Tesla, Inc.", row["descr"]);
                 Assert.Equal("Yahoo", row["datafeed"]);
                 Assert.Empty(ui.Shown);
+
+                // The list leaves out a suggestion without an exchange; the one picked is stored.
+                form = AddSymbol(ui, add =>
+                {
+                    Type(add, "IBM");
+                    ListBox list = Ui.Field<ListBox>(add, "lstYahooSugg");
+                    listed = list.Items.Cast<object>().ToList();
+                    list.SelectedIndex = 0;
+                    Add(add);
+                });
+                Assert.Equal(new object[] { "IBM - Equity" }, listed);
+                form.Close();
+                row = Stored("IBM");
+                Assert.Equal("NYSE", row["exch"]);
+                Assert.Equal("International Business Machines Corporation", row["descr"]);
             });
         }
 
@@ -160,6 +175,12 @@ namespace ChebTrendWin.Tests
                 Assert.Equal(plain.h * k, adjusted.h, 9);
                 Assert.Equal(plain.l * k, adjusted.l, 9);
                 Assert.Equal(plain.v, adjusted.v);
+
+                // A bar whose adjusted close is null keeps its prices; the bars around it are read.
+                Assert.Null(yahoo.request("MSFT", new DateTime(2026, 4, 15), 30, 0));
+                Assert.Equal(30, yahoo.ohlcArrReceived.Count);
+                Assert.Equal(471.08, yahoo.ohlcArrReceived[0].c, 9);
+                Assert.Equal(468.63, yahoo.ohlcArrReceived[1].c, 9);
             });
         }
 

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -49,6 +50,13 @@ namespace ChebTrendWin.Tests
                 Assert.Equal(new[] { "AAPL", "MSFT", "GOOG" }, Column(form.symbolsGridView, "symbol"));
                 form.btn2group.PerformClick();
                 Assert.False(form.grpSymbols.Visible);
+
+                // Sorted by name, the new group stands first and its row opens it.
+                form.txtAddGroup.Text = "Alpha";
+                form.btnAddGroup.PerformClick();
+                form.groupsGridView.Sort(form.groupsGridView.Columns["name"], ListSortDirection.Ascending);
+                Ui.ClickCell(form.groupsGridView, 1, 0);
+                Assert.Empty(form.symbolsGridView.Rows);
                 form.Close();
             });
         }
@@ -111,10 +119,17 @@ namespace ChebTrendWin.Tests
                 Ui.ClickCell(form.groupsGridView, 2, 0);
                 Assert.Equal(new[] { "Watch" }, Column(form.groupsGridView, "name"));
                 Assert.Equal(new[] { "Deleting...: Are you sure to delete?", "Deleting...: Are you sure to delete?" }, ui.Shown);
+
+                // Sorted by name, the second row is Watch, and only Watch goes.
+                form.txtAddGroup.Text = "Alpha";
+                form.btnAddGroup.PerformClick();
+                form.groupsGridView.Sort(form.groupsGridView.Columns["name"], ListSortDirection.Ascending);
+                Ui.ClickCell(form.groupsGridView, 2, 1);
+                Assert.Equal(new[] { "Alpha" }, Column(form.groupsGridView, "name"));
                 form.Close();
 
                 form = Open();
-                Assert.Equal(new[] { "Watch" }, Column(form.groupsGridView, "name"));
+                Assert.Equal(new[] { "Alpha" }, Column(form.groupsGridView, "name"));
                 form.Close();
             });
         }
@@ -128,11 +143,16 @@ namespace ChebTrendWin.Tests
                 Ui.ClickCell(form.groupsGridView, 1, 0);
                 Ui.ClickCell(form.symbolsGridView, 7, 1);
                 Assert.Equal(new[] { "AAPL", "GOOG" }, Column(form.symbolsGridView, "symbol"));
+
+                // Sorted by symbol from the end, the first row is GOOG, and only GOOG goes.
+                form.symbolsGridView.Sort(form.symbolsGridView.Columns["symbol"], ListSortDirection.Descending);
+                Ui.ClickCell(form.symbolsGridView, 7, 0);
+                Assert.Equal(new[] { "AAPL" }, Column(form.symbolsGridView, "symbol"));
                 form.Close();
 
                 form = Open();
                 Ui.ClickCell(form.groupsGridView, 1, 0);
-                Assert.Equal(new[] { "AAPL", "GOOG" }, Column(form.symbolsGridView, "symbol"));
+                Assert.Equal(new[] { "AAPL" }, Column(form.symbolsGridView, "symbol"));
                 form.Close();
             });
         }
