@@ -68,14 +68,16 @@ namespace ChebTrendWin.Tests
             Ui.Run(ui =>
             {
                 List<object> listed = null;
-                MainForm form = AddSymbol(ui, add =>
+                // Types the ticker, keeps the list shown and adds its first item.
+                Func<string, MainForm> pickFirst = ticker => AddSymbol(ui, add =>
                 {
-                    Type(add, "TSLA");
+                    Type(add, ticker);
                     ListBox list = Ui.Field<ListBox>(add, "lstYahooSugg");
                     listed = list.Items.Cast<object>().ToList();
                     list.SelectedIndex = 0;
                     Add(add);
                 });
+                MainForm form = pickFirst("TSLA");
                 Assert.Equal(new object[] { "TSLA - Equity" }, listed);
                 Assert.Contains("TSLA", MainWindowTests.Column(form.symbolsGridView, "symbol"));
                 form.Close();
@@ -87,14 +89,7 @@ namespace ChebTrendWin.Tests
                 Assert.Empty(ui.Shown);
 
                 // The list leaves out a suggestion without an exchange; the one picked is stored.
-                form = AddSymbol(ui, add =>
-                {
-                    Type(add, "IBM");
-                    ListBox list = Ui.Field<ListBox>(add, "lstYahooSugg");
-                    listed = list.Items.Cast<object>().ToList();
-                    list.SelectedIndex = 0;
-                    Add(add);
-                });
+                form = pickFirst("IBM");
                 Assert.Equal(new object[] { "IBM - Equity" }, listed);
                 form.Close();
                 row = Stored("IBM");
