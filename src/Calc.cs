@@ -1193,12 +1193,9 @@ namespace ChebTrendWin
             // ChannelPeriod + 1 points.
             for (i = inTimeSize - ChannelPeriod; i >= 0; i--)
             {
-                double h = dUpr[i];
-                double l = dLwr[i];
-                double m = dMid[i];
-                this.lines[0].Add(h);
-                this.lines[1].Add(m);
-                this.lines[2].Add(l);
+                this.lines[0].Add(dUpr[i]);
+                this.lines[1].Add(dMid[i]);
+                this.lines[2].Add(dLwr[i]);
             }
             bSuccess = true;
             return bSuccess;
@@ -1309,8 +1306,7 @@ namespace ChebTrendWin
 
             for (int i = 0; i < outNBElement2; i++)
             {
-                double out10 = dMA5[i + iOuter] - dMA35[i];
-                this.oscLines[0].Add(out10);
+                this.oscLines[0].Add(dMA5[i + iOuter] - dMA35[i]);
             }
 
             bSuccess = true;

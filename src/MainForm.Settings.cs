@@ -801,7 +801,6 @@ namespace ChebTrendWin
         string r = "Not implemented";
         string datafeed = dr["datafeed"].ToString();
         string symbol = dr["symbol"].ToString();
-        string exch = dr["exch"].ToString();
         if (datafeed == "Yahoo")
         {
           // Daily, weekly and monthly bars are requested back from the picked date. Any other time

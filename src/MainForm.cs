@@ -34,9 +34,9 @@ namespace ChebTrendWin
             ApplyGroupsToGrid();
             yahooReq = new YahooRequester();
             calc = new Calc();
-            indiList.SelectedIndex = (int)Properties.Settings.Default.indi;
-            oscList.SelectedIndex = (int)Properties.Settings.Default.osc;
-            tfList.SelectedIndex = (int)Properties.Settings.Default.tf;
+            indiList.SelectedIndex = Properties.Settings.Default.indi;
+            oscList.SelectedIndex = Properties.Settings.Default.osc;
+            tfList.SelectedIndex = Properties.Settings.Default.tf;
             currDrawCount = 0;
             // These apply the saved settings to the controls, and SetKalmanOrCheb draws the trend
             // before any symbol is loaded.
@@ -127,7 +127,7 @@ namespace ChebTrendWin
                 currDatafeed = datafeed;
                 // This runs after currDatafeed is set, so any handler fired by the selection
                 // change already sees the new feed.
-                tfList.SelectedIndex = (int)Properties.Settings.Default.tf;
+                tfList.SelectedIndex = Properties.Settings.Default.tf;
                 return true;
             }
         }
@@ -325,11 +325,10 @@ namespace ChebTrendWin
             {
                 if (MessageBox.Show("Are you sure to delete?", "Deleting...", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
-                    int indexToDell = e.RowIndex;
                     // The table row that the grid row shows is taken before the grid row is
                     // removed, and then marked deleted and pushed to the database.
-                    DataRow rowToDell = ((DataRowView)groupsGridView.Rows[indexToDell].DataBoundItem).Row;
-                    groupsGridView.Rows.RemoveAt(indexToDell);
+                    DataRow rowToDell = ((DataRowView)groupsGridView.Rows[e.RowIndex].DataBoundItem).Row;
+                    groupsGridView.Rows.RemoveAt(e.RowIndex);
                     rowToDell.Delete();
                     mySqlite.groupsDataAdapter.Update(mySqlite.dataSet, "Groups");
                     mySqlite.dataSet.Tables["Groups"].AcceptChanges();              
@@ -402,8 +401,7 @@ namespace ChebTrendWin
             {
                 if (MessageBox.Show("Are you sure to delete?", "Deleting...", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
-                    int indexToDell = e.RowIndex;
-                    symbolsGridView.Rows.RemoveAt(indexToDell);
+                    symbolsGridView.Rows.RemoveAt(e.RowIndex);
                     row.Delete();
                     mySqlite.symbolsDataAdapter.Update(mySqlite.dataSet, "Symbols");
                     mySqlite.dataSet.Tables["Symbols"].AcceptChanges();
@@ -420,12 +418,11 @@ namespace ChebTrendWin
             if (prevPosition.HasValue && pos == prevPosition.Value) return;
             tooltip.RemoveAll();
             prevPosition = pos;
-            Point CurPos = new Point(e.X, e.Y);
-            chart.ChartAreas[0].CursorX.SetCursorPixelPosition(CurPos, true);
-            chart.ChartAreas[0].CursorY.SetCursorPixelPosition(CurPos, true);
+            chart.ChartAreas[0].CursorX.SetCursorPixelPosition(pos, true);
+            chart.ChartAreas[0].CursorY.SetCursorPixelPosition(pos, true);
             // Only CursorX is synced on the second chart area, so the vertical line follows the
             // mouse across both areas.
-            chart.ChartAreas[1].CursorX.SetCursorPixelPosition(CurPos, true);
+            chart.ChartAreas[1].CursorX.SetCursorPixelPosition(pos, true);
             HitTestResult result = chart.HitTest(pos.X, pos.Y);
             if (result.ChartElementType == ChartElementType.DataPoint)
             {
@@ -703,16 +700,16 @@ namespace ChebTrendWin
             if (currDatafeed == "Yahoo") {
                 // tf indexes 0..2 are Daily, Weekly and Monthly in the Yahoo list built by
                 // SetTimeFrameList; higher indexes are the intraday entries and go to reqIntra.
-                if ((Settings.Default.tf == 0) || (Settings.Default.tf == 1) || (Settings.Default.tf == 2))
+                if ((Settings.Default.tf == (int)EGroupTimeFrame.eDaily) || (Settings.Default.tf == (int)EGroupTimeFrame.eWeekly) || (Settings.Default.tf == (int)EGroupTimeFrame.eMonthly))
                     szErr = yahooReq.request(currSymbol, datePicker.Value.Date, drawCount + calc.GetInTime(), Settings.Default.tf);
                 else
                     szErr = yahooReq.reqIntra(currSymbol, Settings.Default.tf, drawCount + calc.GetInTime());                
             } else if(currDatafeed == "MyFx"){
                 // For MyFx, indexes 0..2 are Daily, Weekly and Monthly and 3 is Hourly. Index 4 is
                 // the "N/A" entry and returns without touching the chart.
-                if (Settings.Default.tf <= 2)               
+                if (Settings.Default.tf <= (int)EGroupTimeFrame.eMonthly)               
                     szErr = yahooReq.myFxRequest(currSymbol, datePicker.Value.Date, drawCount, calc.GetInTime(), Settings.Default.tf);
-                else if (Settings.Default.tf == 3) {
+                else if (Settings.Default.tf == (int)EGroupTimeFrame.e1hour) {
                     szErr = yahooReq.MyFxHourlyRequest(currSymbol, 10);
                 }
                 else

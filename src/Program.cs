@@ -188,7 +188,6 @@ namespace ChebTrendWin
             try
             {
                 Exception ex = (Exception)e.ExceptionObject;
-                string errorMsg = "An application error occurred. Please contact the developer with the following information:\n\n";
             }
             // Fatal error, terminate program
             catch (Exception exc)

@@ -34,7 +34,7 @@ namespace ChebTrendWin
     }
 
     /// <summary>
-    /// The first four entries of the time-frame list, as GroupScan compares them with tf.
+    /// The first four entries of the time-frame list, as GroupScan and UpdateChart compare them with tf.
     /// </summary>
     public enum EGroupTimeFrame
     {

@@ -361,9 +361,7 @@ namespace ChebTrendWin
         private void txtSymbol_TextChanged(object sender, EventArgs e)
         {
             lstYahooSugg.Items.Clear();
-            List<Suggestion> suggestions = null;
-            Task<List<Suggestion>> t = Task.Run(async () => await symbolSuggestionService.GetSymbols(txtSymbol.Text));
-            suggestions = t.Result;
+            List<Suggestion> suggestions = Task.Run(async () => await symbolSuggestionService.GetSymbols(txtSymbol.Text)).Result;
 
             yr.suggestionList = suggestions;
 
