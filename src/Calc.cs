@@ -187,18 +187,18 @@ namespace ChebTrendWin
             double[] uprLine = new double[inTimeSize];
             double[] midLine = new double[inTimeSize];
             double[] lwrLine = new double[inTimeSize];
-            double[] pdVolume = new double[inTimeSize];
+            double[] pdPrice = new double[inTimeSize];
 
             for (int j = 0; j < inTimeSize; j++)
             {
                 // An unknown datasource value leaves the sample at 0.
                 switch (ChebTrendWin.Properties.Settings.Default.datasource)
                 {
-                    case 0: pdVolume[j] = ohlcArrReceived[inTimeSize - j - 1].o; break;
-                    case 1: pdVolume[j] = ohlcArrReceived[inTimeSize - j - 1].h; break;
-                    case 2: pdVolume[j] = ohlcArrReceived[inTimeSize - j - 1].l; break;
-                    case 3: pdVolume[j] = ohlcArrReceived[inTimeSize - j - 1].c; break;
-                    case 4: pdVolume[j] = ohlcArrReceived[inTimeSize - j - 1].tpcl; break;
+                    case 0: pdPrice[j] = ohlcArrReceived[inTimeSize - j - 1].o; break;
+                    case 1: pdPrice[j] = ohlcArrReceived[inTimeSize - j - 1].h; break;
+                    case 2: pdPrice[j] = ohlcArrReceived[inTimeSize - j - 1].l; break;
+                    case 3: pdPrice[j] = ohlcArrReceived[inTimeSize - j - 1].c; break;
+                    case 4: pdPrice[j] = ohlcArrReceived[inTimeSize - j - 1].tpcl; break;
                     default:
                         break;
                 }
@@ -209,7 +209,7 @@ namespace ChebTrendWin
             int outBegIdx;
 
             int outNBElement;
-            Core.RetCode retCode = Core.Bbands(0, pdVolume.Length - 1, pdVolume, iPeriod, dDev, dDev, (Core.MAType)MAType, out outBegIdx, out outNBElement, uprLine, midLine, lwrLine);
+            Core.RetCode retCode = Core.Bbands(0, pdPrice.Length - 1, pdPrice, iPeriod, dDev, dDev, (Core.MAType)MAType, out outBegIdx, out outNBElement, uprLine, midLine, lwrLine);
 
             if (retCode != Core.RetCode.Success)
                 return bSuccess;
@@ -241,17 +241,17 @@ namespace ChebTrendWin
             double[] uprLine = new double[inTimeSize];
             double[] midLine = new double[inTimeSize];
             double[] lwrLine = new double[inTimeSize];
-            double[] pdVolume = new double[inTimeSize];
+            double[] pdPrice = new double[inTimeSize];
 
             for (int j = 0; j < inTimeSize; j++)
             {
                 switch (ChebTrendWin.Properties.Settings.Default.datasource)
                 {
-                    case 0: pdVolume[j] = ohlcArrReceived[inTimeSize - j - 1].o; break;
-                    case 1: pdVolume[j] = ohlcArrReceived[inTimeSize - j - 1].h; break;
-                    case 2: pdVolume[j] = ohlcArrReceived[inTimeSize - j - 1].l; break;
-                    case 3: pdVolume[j] = ohlcArrReceived[inTimeSize - j - 1].c; break;
-                    case 4: pdVolume[j] = ohlcArrReceived[inTimeSize - j - 1].tpcl; break;
+                    case 0: pdPrice[j] = ohlcArrReceived[inTimeSize - j - 1].o; break;
+                    case 1: pdPrice[j] = ohlcArrReceived[inTimeSize - j - 1].h; break;
+                    case 2: pdPrice[j] = ohlcArrReceived[inTimeSize - j - 1].l; break;
+                    case 3: pdPrice[j] = ohlcArrReceived[inTimeSize - j - 1].c; break;
+                    case 4: pdPrice[j] = ohlcArrReceived[inTimeSize - j - 1].tpcl; break;
                     default:
                         break;
                 }
@@ -262,7 +262,7 @@ namespace ChebTrendWin
             int outBegIdx;
 
             int outNBElement;
-            Core.RetCode retCode = Core.Bbands(0, pdVolume.Length - 1, pdVolume, iPeriod, dDev, dDev, (Core.MAType)MAType, out outBegIdx, out outNBElement, uprLine, midLine, lwrLine);
+            Core.RetCode retCode = Core.Bbands(0, pdPrice.Length - 1, pdPrice, iPeriod, dDev, dDev, (Core.MAType)MAType, out outBegIdx, out outNBElement, uprLine, midLine, lwrLine);
 
             if (retCode != Core.RetCode.Success)
                 return bSuccess;
@@ -275,7 +275,7 @@ namespace ChebTrendWin
                     // For example, with bands 90 and 110 and a price of 105: 100 * (15 - 10) / 10
                     // = 50.
                     if (uprLine[j] != lwrLine[j])
-                        dTmp = 100 *((pdVolume[j + outBegIdx] - lwrLine[j]) - (uprLine[j] - lwrLine[j])/2)/((uprLine[j] - lwrLine[j])/2);
+                        dTmp = 100 *((pdPrice[j + outBegIdx] - lwrLine[j]) - (uprLine[j] - lwrLine[j])/2)/((uprLine[j] - lwrLine[j])/2);
 
                     this.oscLines[0].Add(dTmp);
                     this.oscLines[1].Add(100);
@@ -284,7 +284,7 @@ namespace ChebTrendWin
                 else
                 {
                     if (uprLine[j] != lwrLine[j])
-                        dTmp = 100 * (pdVolume[j + outBegIdx] - lwrLine[j]) / (uprLine[j] - lwrLine[j]);
+                        dTmp = 100 * (pdPrice[j + outBegIdx] - lwrLine[j]) / (uprLine[j] - lwrLine[j]);
 
                     this.oscLines[0].Add(dTmp);
                     this.oscLines[1].Add(100);
@@ -310,17 +310,17 @@ namespace ChebTrendWin
             int inTimeSize = ohlcArrReceived.Count;
 
             double[] dMA = new double[inTimeSize];
-            double[] pdVolume = new double[inTimeSize];
+            double[] pdPrice = new double[inTimeSize];
 
             for (int j = 0; j < inTimeSize; j++)
             {
                 switch (ChebTrendWin.Properties.Settings.Default.datasource)
                 {
-                    case 0: pdVolume[j] = ohlcArrReceived[inTimeSize - j - 1].o; break;
-                    case 1: pdVolume[j] = ohlcArrReceived[inTimeSize - j - 1].h; break;
-                    case 2: pdVolume[j] = ohlcArrReceived[inTimeSize - j - 1].l; break;
-                    case 3: pdVolume[j] = ohlcArrReceived[inTimeSize - j - 1].c; break;
-                    case 4: pdVolume[j] = ohlcArrReceived[inTimeSize - j - 1].tpcl; break;
+                    case 0: pdPrice[j] = ohlcArrReceived[inTimeSize - j - 1].o; break;
+                    case 1: pdPrice[j] = ohlcArrReceived[inTimeSize - j - 1].h; break;
+                    case 2: pdPrice[j] = ohlcArrReceived[inTimeSize - j - 1].l; break;
+                    case 3: pdPrice[j] = ohlcArrReceived[inTimeSize - j - 1].c; break;
+                    case 4: pdPrice[j] = ohlcArrReceived[inTimeSize - j - 1].tpcl; break;
                     default:
                         break;
                 }
@@ -367,7 +367,7 @@ namespace ChebTrendWin
                         break;
                 }
 
-                Core.RetCode retCode = Core.MovingAverage(0, pdVolume.Length - 1, pdVolume, ma_period, ma_type, out outBegIdx, out outNBElement, dMA);
+                Core.RetCode retCode = Core.MovingAverage(0, pdPrice.Length - 1, pdPrice, ma_period, ma_type, out outBegIdx, out outNBElement, dMA);
 
                 if (retCode != Core.RetCode.Success)
                     return bSuccess;
@@ -403,17 +403,17 @@ namespace ChebTrendWin
             double[] arrMACDArr = new double[inTimeSize];
             double[] arrSignalArr = new double[inTimeSize];
             double[] arrHistoArr = new double[inTimeSize];
-            double[] pdVolume = new double[inTimeSize];
+            double[] pdPrice = new double[inTimeSize];
 
             for (int j = 0; j < inTimeSize; j++)
             {
                 switch (ChebTrendWin.Properties.Settings.Default.datasource)
                 {
-                    case 0: pdVolume[j] = ohlcArrReceived[inTimeSize - j - 1].o; break;
-                    case 1: pdVolume[j] = ohlcArrReceived[inTimeSize - j - 1].h; break;
-                    case 2: pdVolume[j] = ohlcArrReceived[inTimeSize - j - 1].l; break;
-                    case 3: pdVolume[j] = ohlcArrReceived[inTimeSize - j - 1].c; break;
-                    case 4: pdVolume[j] = ohlcArrReceived[inTimeSize - j - 1].tpcl; break;
+                    case 0: pdPrice[j] = ohlcArrReceived[inTimeSize - j - 1].o; break;
+                    case 1: pdPrice[j] = ohlcArrReceived[inTimeSize - j - 1].h; break;
+                    case 2: pdPrice[j] = ohlcArrReceived[inTimeSize - j - 1].l; break;
+                    case 3: pdPrice[j] = ohlcArrReceived[inTimeSize - j - 1].c; break;
+                    case 4: pdPrice[j] = ohlcArrReceived[inTimeSize - j - 1].tpcl; break;
                     default:
                         break;
                 }
@@ -424,7 +424,7 @@ namespace ChebTrendWin
             int outBegIdx;
 
             int outNBElement;
-            Core.RetCode retCode = Core.Macd(0, pdVolume.Length - 1, pdVolume, Properties.Settings.Default.macd_fast,
+            Core.RetCode retCode = Core.Macd(0, pdPrice.Length - 1, pdPrice, Properties.Settings.Default.macd_fast,
                 Properties.Settings.Default.macd_slow,
                 Properties.Settings.Default.macd_signal,
                 out outBegIdx, out outNBElement, arrMACDArr, arrSignalArr, arrHistoArr);
@@ -597,18 +597,18 @@ namespace ChebTrendWin
             int inTimeSize = ohlcArrReceived.Count;
 
             double[] arrRSI = new double[inTimeSize];
-            double[] pdVolume = new double[inTimeSize];
+            double[] pdPrice = new double[inTimeSize];
 
 
             for (int j = 0; j < inTimeSize; j++)
             {
                 switch (ChebTrendWin.Properties.Settings.Default.datasource)
                 {
-                    case 0: pdVolume[j] = ohlcArrReceived[inTimeSize - j - 1].o; break;
-                    case 1: pdVolume[j] = ohlcArrReceived[inTimeSize - j - 1].h; break;
-                    case 2: pdVolume[j] = ohlcArrReceived[inTimeSize - j - 1].l; break;
-                    case 3: pdVolume[j] = ohlcArrReceived[inTimeSize - j - 1].c; break;
-                    case 4: pdVolume[j] = ohlcArrReceived[inTimeSize - j - 1].tpcl; break;
+                    case 0: pdPrice[j] = ohlcArrReceived[inTimeSize - j - 1].o; break;
+                    case 1: pdPrice[j] = ohlcArrReceived[inTimeSize - j - 1].h; break;
+                    case 2: pdPrice[j] = ohlcArrReceived[inTimeSize - j - 1].l; break;
+                    case 3: pdPrice[j] = ohlcArrReceived[inTimeSize - j - 1].c; break;
+                    case 4: pdPrice[j] = ohlcArrReceived[inTimeSize - j - 1].tpcl; break;
                     default:
                         break;
                 }
@@ -618,7 +618,7 @@ namespace ChebTrendWin
 
             int outBegIdx;
             int outNBElement;
-            Core.RetCode retCode = Core.Rsi(0, pdVolume.Length - 1, pdVolume, Properties.Settings.Default.rsi_period, out outBegIdx, out outNBElement, arrRSI);
+            Core.RetCode retCode = Core.Rsi(0, pdPrice.Length - 1, pdPrice, Properties.Settings.Default.rsi_period, out outBegIdx, out outNBElement, arrRSI);
 
             if (retCode != Core.RetCode.Success)
                 return bSuccess;
@@ -731,24 +731,24 @@ namespace ChebTrendWin
 
             int inTimeSize = ohlcArrReceived.Count;
             double[] arrStdDev = new double[inTimeSize];
-            double[] arrVolume = new double[inTimeSize];
+            double[] arrPrice = new double[inTimeSize];
 
             for (int j = 0; j < inTimeSize; j++)
             {
                 switch (ChebTrendWin.Properties.Settings.Default.datasource)
                 {
-                    case 0: arrVolume[j] = ohlcArrReceived[inTimeSize - j - 1].o; break;
-                    case 1: arrVolume[j] = ohlcArrReceived[inTimeSize - j - 1].h; break;
-                    case 2: arrVolume[j] = ohlcArrReceived[inTimeSize - j - 1].l; break;
-                    case 3: arrVolume[j] = ohlcArrReceived[inTimeSize - j - 1].c; break;
-                    case 4: arrVolume[j] = ohlcArrReceived[inTimeSize - j - 1].tpcl; break;
+                    case 0: arrPrice[j] = ohlcArrReceived[inTimeSize - j - 1].o; break;
+                    case 1: arrPrice[j] = ohlcArrReceived[inTimeSize - j - 1].h; break;
+                    case 2: arrPrice[j] = ohlcArrReceived[inTimeSize - j - 1].l; break;
+                    case 3: arrPrice[j] = ohlcArrReceived[inTimeSize - j - 1].c; break;
+                    case 4: arrPrice[j] = ohlcArrReceived[inTimeSize - j - 1].tpcl; break;
                 }
 
                 arrStdDev[j] = 0; ;
             }
             int outBegIdx;
             int outNBElement;
-            Core.RetCode retCode = Core.StdDev(0, arrVolume.Length - 1, arrVolume, Properties.Settings.Default.stddev_period, 1, out outBegIdx, out outNBElement, arrStdDev);
+            Core.RetCode retCode = Core.StdDev(0, arrPrice.Length - 1, arrPrice, Properties.Settings.Default.stddev_period, 1, out outBegIdx, out outNBElement, arrStdDev);
 
             if (retCode != Core.RetCode.Success)
                 return bSuccess;
@@ -1032,12 +1032,12 @@ namespace ChebTrendWin
             if (inTimeSize < 2 * order)
                 return false;
 
-            // Only the newest n bars are used. pdVolume[0] is the oldest of them, because the list
+            // Only the newest n bars are used. pdPrice[0] is the oldest of them, because the list
             // holds the newest bar first.
             int n = (inTimeSize > len) ? len : inTimeSize;
 
             double[] xx = new double[n];
-            double[] pdVolume = new double[n];
+            double[] pdPrice = new double[n];
             double[] filter = new double[n];
             double[] c = new double[order];
 
@@ -1045,11 +1045,11 @@ namespace ChebTrendWin
             {
                 switch (ChebTrendWin.Properties.Settings.Default.datasource)
                 {
-                    case 0: pdVolume[i] = ohlcArrReceived[n - i - 1].o; break;
-                    case 1: pdVolume[i] = ohlcArrReceived[n - i - 1].h; break;
-                    case 2: pdVolume[i] = ohlcArrReceived[n - i - 1].l; break;
-                    case 3: pdVolume[i] = ohlcArrReceived[n - i - 1].c; break;
-                    case 4: pdVolume[i] = ohlcArrReceived[n - i - 1].tpcl; break;
+                    case 0: pdPrice[i] = ohlcArrReceived[n - i - 1].o; break;
+                    case 1: pdPrice[i] = ohlcArrReceived[n - i - 1].h; break;
+                    case 2: pdPrice[i] = ohlcArrReceived[n - i - 1].l; break;
+                    case 3: pdPrice[i] = ohlcArrReceived[n - i - 1].c; break;
+                    case 4: pdPrice[i] = ohlcArrReceived[n - i - 1].tpcl; break;
                     default:
                         break;
                 }
@@ -1058,8 +1058,8 @@ namespace ChebTrendWin
                 xx[i] = (2.0 * i - n) / n;
             }
 
-            if (ChebTrendWin.Properties.Settings.Default.isKalman) KalmanFilter(pdVolume, n, order, filter);
-            else Chebyshev.lsquare(xx, n, pdVolume, order, c);
+            if (ChebTrendWin.Properties.Settings.Default.isKalman) KalmanFilter(pdPrice, n, order, filter);
+            else Chebyshev.lsquare(xx, n, pdPrice, order, c);
 
             for (int i = 0; i < n; i++)
             {
@@ -1078,7 +1078,7 @@ namespace ChebTrendWin
             // not exceed order.
             if (ChebTrendWin.Properties.Settings.Default.is_ss)
             {
-                Chebyshev.lsquare(xx, n, pdVolume, ChebTrendWin.Properties.Settings.Default.ss_order, c);
+                Chebyshev.lsquare(xx, n, pdPrice, ChebTrendWin.Properties.Settings.Default.ss_order, c);
 
                 double[] ss = new double[n];
                 for (int i = 0; i < n; i++)
@@ -1086,9 +1086,9 @@ namespace ChebTrendWin
                 double stdDev = 0;
                 for (int i = 0; i < n; i++)
                 {
-                    // ss is newest-first while pdVolume is oldest-first, so index n - i - 1 pairs
+                    // ss is newest-first while pdPrice is oldest-first, so index n - i - 1 pairs
                     // each sample with its own fitted value.
-                    stdDev += Math.Pow(pdVolume[i] - ss[n - i - 1], 2);
+                    stdDev += Math.Pow(pdPrice[i] - ss[n - i - 1], 2);
                 }
                 stdDev = Math.Sqrt(stdDev / n) * ChebTrendWin.Properties.Settings.Default.ss_stddev;
 
@@ -1271,11 +1271,11 @@ namespace ChebTrendWin
 
             double[] dMA5 = new double[inTimeSize];
             double[] dMA35 = new double[inTimeSize];
-            double[] pdVolume = new double[inTimeSize];
+            double[] pdPrice = new double[inTimeSize];
 
             for (int j = 0; j < inTimeSize; j++)
             {
-                pdVolume[j] = (ohlcArrReceived[inTimeSize - j - 1].h + ohlcArrReceived[inTimeSize - j - 1].l) / 2;
+                pdPrice[j] = (ohlcArrReceived[inTimeSize - j - 1].h + ohlcArrReceived[inTimeSize - j - 1].l) / 2;
             }
             for (int j = 0; j < inTimeSize; j++)
             {
@@ -1287,7 +1287,7 @@ namespace ChebTrendWin
             Core.MAType ma_type = Core.MAType.Sma;
             int outNBElement1, outBegIdx1;
 
-            Core.RetCode retCode = Core.MovingAverage(0, inTimeSize - 1, pdVolume, iPeriod, ma_type, out outBegIdx1, out outNBElement1, dMA5);
+            Core.RetCode retCode = Core.MovingAverage(0, inTimeSize - 1, pdPrice, iPeriod, ma_type, out outBegIdx1, out outNBElement1, dMA5);
 
             if (retCode != Core.RetCode.Success)
                 return bSuccess;
@@ -1295,7 +1295,7 @@ namespace ChebTrendWin
             iPeriod = 35;
             int outNBElement2, outBegIdx2;
 
-            retCode = Core.MovingAverage(0, inTimeSize - 1, pdVolume, iPeriod, ma_type, out outBegIdx2, out outNBElement2, dMA35);
+            retCode = Core.MovingAverage(0, inTimeSize - 1, pdPrice, iPeriod, ma_type, out outBegIdx2, out outNBElement2, dMA35);
 
             if (retCode != Core.RetCode.Success)
                 return bSuccess;
